@@ -1,0 +1,7 @@
+namespace MulSync
+{
+    partial class MainForm
+    {
+        private static int OperationFollow = 5;
+    }
+}

@@ -1,0 +1,18 @@
+namespace MulSync.Properties {
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "12.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        /// <summary>   current setting 
+        /// </summary>
+		public static Settings Default
+		{
+			get
+			{
+					return Settings.defaultInstance;
+			}
+		}
+    }
+}
