@@ -73,7 +73,7 @@ namespace MulSync
 
             switch (m.Msg)
             {
-                case WIN32MSG.WM_DPICHANGED: //DPI変更時の文字位置調整
+                case Win32.WM_DPICHANGED: //DPI変更時の文字位置調整
                     this.ApplyFont(this);
                     this.dpiOld = this.dpiNew;
                     break;

@@ -51,7 +51,7 @@ namespace MulSync {
 
 		protected override void WndProc(ref Message m) {
 			base.WndProc(ref m);
-			if (m.Msg == WM_DPICHANGED) {
+			if (m.Msg == Win32.WM_DPICHANGED) {
 				// DPIスケーリング倍率が変更された場合
 				ApplyFont(this);
 				// Records the current value as the baseline, so a later show compares against the

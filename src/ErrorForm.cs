@@ -29,7 +29,7 @@ namespace MulSync
 
             switch (m.Msg)
             {
-                case WIN32MSG.WM_DPICHANGED: //DPI変更時の文字位置調整
+                case Win32.WM_DPICHANGED: //DPI変更時の文字位置調整
                     this.ApplyFont(this);
                     this.dpiOld = this.dpiNew;
                     break;
@@ -59,30 +59,30 @@ namespace MulSync
             // A null path becomes an empty string, so the first column always has text.
             item.Text = (String.IsNullOrEmpty(fromFile) ? "" : fromFile);
 
-            // Resolved directions share labels with plain ones: ResolveSToD shows the to-from text
-            // and ResolveDToS the from-to text. A value matching no case adds no direction column,
+            // Created folders share labels with plain copies: CreateSource shows the to-from text
+            // and CreateDestination the from-to text. A value matching no case adds no direction column,
             // so toFile then lands in the second column.
             switch (direction)
             {
-                case (int)Resolve.ToFrom:
+                case (int)CommonValues.ToSource:
                     item.SubItems.Add(Properties.Resources.mesToFrom);
                     break;
-                case (int)Resolve.FromTo:
+                case (int)CommonValues.ToDestination:
                     item.SubItems.Add(Properties.Resources.mesFromTo);
                     break;
-                case (int)Resolve.ResolveSToD:
+                case (int)CommonValues.CreateSource:
                     item.SubItems.Add(Properties.Resources.mesToFrom);
                     break;
-                case (int)Resolve.ResolveDToS:
+                case (int)CommonValues.CreateDestination:
                     item.SubItems.Add(Properties.Resources.mesFromTo);
                     break;
-                case (int)Resolve.Confrict:
+                case (int)CommonValues.Confrict:
                     item.SubItems.Add(Properties.Resources.mesConfrict);
                     break;
-                case (int)Resolve.Keep:
+                case (int)CommonValues.NoAction:
                     item.SubItems.Add(Properties.Resources.mesKeep);
                     break;
-                case (int)Resolve.Delete:
+                case (int)CommonValues.Delete:
                     item.SubItems.Add(Properties.Resources.mesDelete);
                     break;
                 default:

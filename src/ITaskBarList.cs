@@ -25,6 +25,29 @@ namespace MulSync
     }
 
     /// <summary>
+    /// ITaskbarList3
+    /// </summary>
+    [
+        ComImport,
+        Guid("EA1AFB91-9E28-4B86-90E9-9E9F8A5EEFAF"),
+        InterfaceType(ComInterfaceType.InterfaceIsIUnknown)
+    ]
+    public interface ITaskbarList3
+    {
+        /// <summary>
+        /// The methods of ITaskbarList and ITaskbarList2 come first, in COM vtable order.
+        /// </summary>
+        void HrInit();
+        void AddTab(IntPtr hWnd);
+        void DeleteTab(IntPtr hWnd);
+        void ActivateTab(IntPtr hWnd);
+        void SetActiveAlt(IntPtr hWnd);
+        void MarkFullscreenWindow(IntPtr hWnd, [MarshalAs(UnmanagedType.Bool)] bool fFullscreen);
+        void SetProgressValue(IntPtr hWnd, ulong ullCompleted, ulong ullTotal);
+        void SetProgressState(IntPtr hWnd, TBPFLAG tbpFlags);
+    }
+
+    /// <summary>
     /// Fields keep the Win32 RECT order, left, top, right, bottom, for interop.
     /// </summary>
     public struct RECT

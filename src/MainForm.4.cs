@@ -371,7 +371,7 @@ public partial class MainForm : BaseForm {
         int position = checkedListBoxSettings.SelectedIndex;
         if (position != -1) {
             SettingChangeResult changeResult = CheckSettingModified(position);
-            if (changeResult == SettingChangeResult.accepted) {
+            if (changeResult == SettingChangeResult.settingChanged) {
                 prevSel = -1;
                 SyncSetting set = (SyncSetting)settings[position];
                 checkedListBoxSettings.Items[position] = set.Name;
@@ -450,7 +450,7 @@ public partial class MainForm : BaseForm {
         int position = checkedListBoxSettings.SelectedIndex;
         if (position != -1) {
             SettingChangeResult changeResult = CheckSettingModified(position);
-            if (changeResult == SettingChangeResult.accepted) {
+            if (changeResult == SettingChangeResult.settingChanged) {
                 prevSel = -1;
                 SyncSetting set = (SyncSetting)settings[position];
                 checkedListBoxSettings.Items[position] = set.Name;
@@ -803,7 +803,7 @@ public partial class MainForm : BaseForm {
                 return;
             }
             SettingChangeResult changeResult = CheckSettingModified(prevSel);
-            if (changeResult == SettingChangeResult.accepted) {
+            if (changeResult == SettingChangeResult.settingChanged) {
                 // 変更を承認したので名前を変更する
                 SyncSetting temp = (SyncSetting)settings[prevSel];
                 checkedListBoxSettings.Items[prevSel] = temp.Name;

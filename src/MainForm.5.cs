@@ -629,7 +629,7 @@ namespace MulSync
                 // moves settings to other indices and prevSel would then point at the wrong one.
                 // On changeError the reorder is abandoned and nothing is moved.
                 SettingChangeResult result = this.CheckSettingModified(prevSel);
-                if (result == SettingChangeResult.unchanged)
+                if (result == SettingChangeResult.notChanged)
                 {
                     SyncSetting setting = this.settings[prevSel];
                     // When the setting is unchanged, its list text is rewritten from the stored
@@ -712,7 +712,7 @@ namespace MulSync
             if (prevSel != -1)
             {
                 SettingChangeResult result = this.CheckSettingModified(prevSel);
-                if (result == SettingChangeResult.unchanged)
+                if (result == SettingChangeResult.notChanged)
                 {
                     SyncSetting setting = this.settings[prevSel];
                     this.checkedListBoxSettings.Items[prevSel] = setting.Name;

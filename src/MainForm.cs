@@ -449,7 +449,7 @@ namespace MulSync
                 SettingChangeResult result = CheckSettingModified(selected);
                 // Saved edits are shown in the list at once. prevSel is reset so that the
                 // selection logic does not treat this index as the previous selection.
-                if (result == SettingChangeResult.modified)
+                if (result == SettingChangeResult.settingChanged)
                 {
                     // 項目キャプションの変更を表示
                     prevSel = -1;
@@ -476,7 +476,7 @@ namespace MulSync
             {
                 // 設定変更のチェック
                 SettingChangeResult result = CheckSettingModified(selected);
-                if (result == SettingChangeResult.modified)
+                if (result == SettingChangeResult.settingChanged)
                 {
                     // 項目キャプションの変更を表示
                     prevSel = -1;

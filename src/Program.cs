@@ -18,6 +18,27 @@ namespace MulSync
     };
 
     /// <summary>
+    /// Event ids of the operation log.
+    /// </summary>
+    enum LogLevel
+    {
+        OP,
+        OP_DETAIL1,
+        OP_DETAIL2,
+        OP_ERROR,
+    };
+
+    /// <summary>
+    /// Kinds of a FilterSet's pattern, as FilterSet numbers them.
+    /// </summary>
+    static class EDirectoryFilterType
+    {
+        public const int TYPE_EQ = 0;
+        public const int TYPE_WILDCARD = 1;
+        public const int TYPE_REGEX = 2;
+    }
+
+    /// <summary>
     /// TaskBarの進捗表示に使用するフラグ
     /// </summary>
     public enum TBPFLAG

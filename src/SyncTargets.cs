@@ -571,11 +571,11 @@ namespace MulSync
                 sti.FileTo = "";
                 if (IsFile)
                 {
-                    sti.OriginalDirection = SyncTypes.FROM_TO_COPY;
+                    sti.OriginalDirection = CommonValues.ToDestination;
                 }
                 else
                 {
-                    sti.OriginalDirection = SyncTypes.MAKE_DIR;
+                    sti.OriginalDirection = CommonValues.CreateDestination;
                 }
 
                 fi.isChecked = true;
@@ -587,8 +587,8 @@ namespace MulSync
                 sti.AttributeFrom = IsFile;
                 sti.FromIsFile = IsFile;
                 sti.ToIsFile = IsFile;
-                sti.ParentDirection = SyncTypes.DIR_CONFLICT;
-                sti.Direction = SyncTypes.NONE;
+                sti.ParentDirection = CommonValues.Confrict;
+                sti.Direction = CommonValues.NoAction;
                 NoActionItems++;
                 targets.Add(sti);
             }
@@ -640,11 +640,11 @@ namespace MulSync
                 };
                 if (IsFile)
                 {
-                    sti.OriginalDirection = SyncTypes.TO_FROM_COPY;
+                    sti.OriginalDirection = CommonValues.ToSource;
                 }
                 else
                 {
-                    sti.OriginalDirection = SyncTypes.ERAZE_DIR;
+                    sti.OriginalDirection = CommonValues.CreateSource;
                 }
 
                 fi.isChecked = true;
@@ -658,8 +658,8 @@ namespace MulSync
                 sti.AttributeTo = IsFile;
                 sti.FromIsFile = IsFile;
                 sti.ToIsFile = IsFile;
-                sti.ParentDirection = SyncTypes.DIR_CONFLICT;
-                sti.Direction = SyncTypes.NONE;
+                sti.ParentDirection = CommonValues.Confrict;
+                sti.Direction = CommonValues.NoAction;
                 NoActionItems++;
                 targets.Add(sti);
 
@@ -803,7 +803,7 @@ namespace MulSync
                     }
                     if (isFile != toIsFile)
                     {
-                        direction = SyncTypes.DIR_CONFLICT;
+                        direction = CommonValues.Confrict;
                     }
                     else
                     {
@@ -820,7 +820,7 @@ namespace MulSync
                                 //不正な時間であるその差が?時間を超えている場合
                                 if ((long)(accessFrom - accessTo) > IgnoreDiffMax)
                                 {
-                                    direction = SyncTypes.FROM_TO_COPY;
+                                    direction = CommonValues.ToDestination;
                                 }
                             }
                             else
@@ -828,7 +828,7 @@ namespace MulSync
                                 //不正な時間であるその差が?時間を超えている場合
                                 if ((long)(accessTo - accessFrom) > IgnoreDiffMax)
                                 {
-                                    direction = SyncTypes.TO_FROM_COPY;
+                                    direction = CommonValues.ToSource;
                                 }
                             }
                         }
@@ -839,7 +839,7 @@ namespace MulSync
                             //同じ日時であってもサイズで違うファイルと判断して同期
                             if (p.Value.FileSize != fileFrom.FileSize)
                             {
-                                direction = SyncTypes.FROM_TO_COPY;
+                                direction = CommonValues.ToDestination;
                             }
                             else
                             {
@@ -849,15 +849,15 @@ namespace MulSync
 
                     }
                     if (copyDirection != -1
-                        && direction != SyncTypes.DIR_CONFLICT)
+                        && direction != CommonValues.Confrict)
                     {
                         if (copyDirection == COPY_PRIORITY_FROM)
                         {
-                            direction = SyncTypes.FROM_TO_COPY;
+                            direction = CommonValues.ToDestination;
                         }
                         else
                         {
-                            direction = SyncTypes.TO_FROM_COPY;
+                            direction = CommonValues.ToSource;
                         }
                     }
                     item = new SyncTargetItem();
@@ -882,15 +882,15 @@ namespace MulSync
                     }
                     else if (!p.Value.isFile)
                     {
-                        item.Direction = SyncTypes.MAKE_DIR;
-                        item.OriginalDirection = SyncTypes.MAKE_DIR;
-                        direction = SyncTypes.MAKE_DIR;
+                        item.Direction = CommonValues.CreateDestination;
+                        item.OriginalDirection = CommonValues.CreateDestination;
+                        direction = CommonValues.CreateDestination;
                     }
                     else
                     {
-                        item.Direction = SyncTypes.FROM_TO_COPY;
-                        item.OriginalDirection = SyncTypes.FROM_TO_COPY;
-                        direction = SyncTypes.FROM_TO_COPY;
+                        item.Direction = CommonValues.ToDestination;
+                        item.OriginalDirection = CommonValues.ToDestination;
+                        direction = CommonValues.ToDestination;
                     }
                 }
                 string fromPath = p.Value.fullName;
@@ -908,23 +908,23 @@ namespace MulSync
 
                 switch (direction)
                 {
-                    case SyncTypes.FROM_TO_COPY:
+                    case CommonValues.ToDestination:
                         ToDestItems++;
                         break;
 
-                    case SyncTypes.MAKE_DIR:
+                    case CommonValues.CreateDestination:
                         ToDestItems++;
                         break;
 
-                    case SyncTypes.TO_FROM_COPY:
+                    case CommonValues.ToSource:
                         ToSrcItems++;
                         break;
 
-                    case SyncTypes.ERAZE_DIR:
+                    case CommonValues.CreateSource:
                         ToSrcItems++;
                         break;
 
-                    case SyncTypes.DIR_CONFLICT:
+                    case CommonValues.Confrict:
                         ConfrictItems++;
                         if (isFile)
                         {
@@ -1070,14 +1070,14 @@ namespace MulSync
                 }
                 else if (!p.Value.isFile)
                 {
-                    item.Direction = SyncTypes.ERAZE_DIR;
-                    item.OriginalDirection = SyncTypes.ERAZE_DIR;
+                    item.Direction = CommonValues.CreateSource;
+                    item.OriginalDirection = CommonValues.CreateSource;
                     ToSrcItems++;
                 }
                 else
                 {
-                    item.Direction = SyncTypes.TO_FROM_COPY;
-                    item.OriginalDirection = SyncTypes.TO_FROM_COPY;
+                    item.Direction = CommonValues.ToSource;
+                    item.OriginalDirection = CommonValues.ToSource;
                     ToSrcItems++;
                 }
 
