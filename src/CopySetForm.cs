@@ -3,7 +3,7 @@
  * CopyDirection, SourceFolder and TargetFolder before showing it. The load handler copies the path
  * and direction into the controls, and the OK handler copies them back, so the properties hold
  * edited values only after the dialog closes with OK. The two browse buttons pick a folder under
- * the source or target folder and write it into the path box with a leading backslash. The DPI
+ * the source or target folder and write it into the path box with a leading separator. The DPI
  * handlers rescale the form and its font.
  */
 using System;
@@ -158,11 +158,11 @@ namespace MulSync
             string retDir = Util.SelectUnderFolder(this,
                                                    this.sourceFolder,
                                                    Properties.Resources.mesSource);
-            // An empty or null result leaves the box unchanged; otherwise a leading backslash is
-            // added, so a returned docs becomes \docs.
+            // An empty or null result leaves the box unchanged; otherwise a leading separator is
+            // added, so a returned docs becomes \docs on Windows.
             if (!String.IsNullOrEmpty(retDir))
             {
-                this.textBoxPath.Text = @"\" + retDir;
+                this.textBoxPath.Text = Path.DirectorySeparatorChar + retDir;
 
             }
         }
@@ -199,7 +199,7 @@ namespace MulSync
                                                    Properties.Resources.mesTarget);
             if (!String.IsNullOrEmpty(retDir))
             {
-                this.textBoxPath.Text = @"\" + retDir;
+                this.textBoxPath.Text = Path.DirectorySeparatorChar + retDir;
 
             }
         }

@@ -153,7 +153,7 @@ namespace MulSync
                 if (!string.IsNullOrEmpty(relativePath))
                 {
                     //パターンのテキストボックスに挿入
-                    textBox1.Text = '\\' + relativePath;
+                    textBox1.Text = Path.DirectorySeparatorChar + relativePath;
                 }
             }
             else
@@ -190,7 +190,7 @@ namespace MulSync
                 if (!string.IsNullOrEmpty(relativePath))
                 {
                     //パターンのテキストボックスに挿入
-                    textBox1.Text = '\\' + relativePath;
+                    textBox1.Text = Path.DirectorySeparatorChar + relativePath;
                 }
             }
             else

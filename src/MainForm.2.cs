@@ -716,12 +716,15 @@ namespace MulSync
 				// Start new setting.
 				// No need to display error message, since user can start new setting, maybe.
 				this.Text = "MulSync";
-				return;
+				// A file named on the command line is still read.
+				if (fileNameArgument.Length == 0)
+					return;
 			}
 			string configFile = commonDataFolder + "\\MulSync.xml";
 			Trace.TraceEvent(TraceEventType.Verbose, 2, "Application setting file : " + configFile);
 			// read application setting for Stop on first error, usetrash, ignoreless2sec.
-			ReadAppSettingFile(configFile);
+			if (commonDataFolder != null)
+				ReadAppSettingFile(configFile);
 
 			// A file named on the command line takes precedence over the last file recorded in the
 			// application settings.

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace MulSync {
@@ -149,12 +150,12 @@ public partial class MainForm : BaseForm {
     private void SetFromSubItemAction(string parentDir, int start, int direction) {
         string dir;
         // ディレクトリなので最後の文字で場合分け
-        if (parentDir[parentDir.Length - 1] == '\\') {
-            // 最後が'\'
+        if (parentDir[parentDir.Length - 1] == Path.DirectorySeparatorChar) {
+            // 最後がセパレータ
             dir = parentDir;
         } else {
-            // '\'がついていないので付ける
-            dir = parentDir + "\\";
+            // セパレータがついていないので付ける
+            dir = parentDir + Path.DirectorySeparatorChar;
         }
 
         // Scans only the items that come after the parent folder in items, which assumes each
@@ -166,7 +167,7 @@ public partial class MainForm : BaseForm {
             if (string.IsNullOrEmpty(item.FileFrom)) {
                 // 残すと削除はFromしかないのでこっちの処理はスキップ
             } else {
-                // Compares on the path plus a trailing backslash, so a sibling such as "C:\a\bc"
+                // Compares on the path plus a trailing separator, so a sibling such as "C:\a\bc"
                 // is not taken as a child of "C:\a\b". The length check comes first so Substring
                 // never runs past the end of a shorter path.
                 if ((dir.Length > item.FileFrom.Length) || (!item.FileFrom.Substring(0, dir.Length).Equals(dir, StringComparison.OrdinalIgnoreCase))) {
@@ -231,13 +232,13 @@ public partial class MainForm : BaseForm {
     private void SetToSubItemAction(string parentDir, int start, int direction) {
         string dir;
         // ディレクトリなので最後の文字で場合分け
-        if (parentDir[parentDir.Length - 1] == '\\') {
-            // 最後が'\'
+        if (parentDir[parentDir.Length - 1] == Path.DirectorySeparatorChar) {
+            // 最後がセパレータ
             dir = parentDir;
         }
         else {
-            // '\'がついていないので付ける
-            dir = parentDir + "\\";
+            // セパレータがついていないので付ける
+            dir = parentDir + Path.DirectorySeparatorChar;
         }
 
         // Mirrors SetFromSubItemAction on the To side. Items whose To path is empty are skipped,

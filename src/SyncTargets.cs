@@ -739,7 +739,7 @@ namespace MulSync
                 for (int i = 0; i < copySettingCount; i++)
                 {
                     string targetString = Settings[target].CopySettings[i].CopyPath;
-                    string targetStringAsDirectory = '\\' + targetString + '\\';
+                    string targetStringAsDirectory = Path.DirectorySeparatorChar + targetString + Path.DirectorySeparatorChar;
 
                     if (targetString[0] == Path.DirectorySeparatorChar)
                     {
@@ -1008,7 +1008,7 @@ namespace MulSync
                 for (int i = 0; i < copySettingCount; i++)
                 {
                     var targetString = Settings[target].CopySettings[i].CopyPath;
-                    var targetStringAsDirectory ="\\" + targetString + "\\";
+                    var targetStringAsDirectory = Path.DirectorySeparatorChar + targetString + Path.DirectorySeparatorChar;
 
                     if (targetString[0] == Path.DirectorySeparatorChar)
                     {
@@ -1041,7 +1041,7 @@ namespace MulSync
                         {
                             int lastIndex = partName.Length - targetString.Length - 1;
                             //正規化された文字列なので最後のセパレータは無視する
-                            if (partName[lastIndex] == '\\')
+                            if (partName[lastIndex] == Path.DirectorySeparatorChar)
                             {
                                 direction = Settings[target].CopySettings[i].CopyDirection;
                             }

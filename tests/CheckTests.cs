@@ -7,38 +7,22 @@ using Xunit;
 
 namespace MulSync.Tests
 {
-    public class CheckTests : IDisposable
+    public class CheckTests : Ui
     {
-        readonly string root = Path.Combine(Path.GetTempPath(), "MulSyncTest" + Guid.NewGuid().ToString("N"));
-        readonly string source;
-        readonly string destination;
+        static readonly DateTime old = new DateTime(2020, 1, 1, 12, 0, 0);
+        static readonly string separator = Path.DirectorySeparatorChar.ToString();
 
-        public CheckTests()
+        SyncSetting Setting()
         {
-            source = Path.Combine(root, "src");
-            destination = Path.Combine(root, "dst");
-            Directory.CreateDirectory(source);
-            Directory.CreateDirectory(destination);
+            return new SyncSetting { Name = "t", SyncFrom = source, SyncTo = destination, Execute = true };
         }
 
-        public void Dispose()
-        {
-            Directory.Delete(root, true);
-        }
-
-        void Write(string folder, string name, string text, DateTime time)
-        {
-            string path = Path.Combine(folder, name);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, text);
-            File.SetLastWriteTime(path, time);
-        }
-
-        SyncTargets Check(SyncSetting setting)
+        static SyncTargets Check(SyncSetting setting, bool ignoreLess2Sec = false)
         {
             // As MainForm.CheckTargetFiles joins it: the settings, a worker and OnDoWork.
             SyncTargets targets = new SyncTargets();
             targets.Settings = new List<SyncSetting> { setting };
+            targets.IgnoreLess2Sec = ignoreLess2Sec;
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerReportsProgress = true;
             worker.WorkerSupportsCancellation = true;
@@ -47,7 +31,7 @@ namespace MulSync.Tests
             return targets;
         }
 
-        int DirectionOf(SyncTargets targets, string name)
+        static int DirectionOf(SyncTargets targets, string name)
         {
             return targets.targets.Single(t => t.FileFrom.EndsWith(name) || t.FileTo.EndsWith(name)).Direction;
         }
@@ -55,7 +39,6 @@ namespace MulSync.Tests
         [Fact]
         public void CheckPlansEachDifference()
         {
-            DateTime old = new DateTime(2020, 1, 1, 12, 0, 0);
             Write(source, "onlySource.txt", "a", old);
             Write(destination, "onlyDestination.txt", "b", old);
             Write(source, "newer.txt", "new", old.AddHours(1));
@@ -64,7 +47,7 @@ namespace MulSync.Tests
             Write(destination, "same.txt", "same", old);
             Directory.CreateDirectory(Path.Combine(source, "folder"));
 
-            SyncTargets targets = Check(new SyncSetting { Name = "t", SyncFrom = source, SyncTo = destination, Execute = true });
+            SyncTargets targets = Check(Setting());
 
             Assert.True(targets.CheckResult);
             Assert.Equal(4, targets.targets.Count);
@@ -74,6 +57,51 @@ namespace MulSync.Tests
             Assert.Equal(CommonValues.CreateDestination, DirectionOf(targets, "folder"));
             Assert.Equal(3, targets.ToDestItems);
             Assert.Equal(1, targets.ToSrcItems);
+        }
+
+        [Fact]
+        public void BareCopyRuleAppliesUnderEveryFolderOfThatName()
+        {
+            foreach (string parent in new[] { "a", "b" })
+            {
+                Write(source, Path.Combine(parent, "logs", "x.txt"), "new", old.AddHours(1));
+                Write(destination, Path.Combine(parent, "logs", "x.txt"), "old", old);
+                Write(destination, Path.Combine(parent, "logs", "only.txt"), "d", old);
+            }
+            Write(source, Path.Combine("a", "other.txt"), "new", old.AddHours(1));
+            Write(destination, Path.Combine("a", "other.txt"), "old", old);
+            SyncSetting setting = Setting();
+            // Destination first (1) for files both sides hold; source first (0) deletes what only the destination holds.
+            setting.CopySettings.Add(new CopySet { CopyPath = "logs", CopyDirection = 1 });
+            SyncTargets toSource = Check(setting);
+            setting.CopySettings[0].CopyDirection = 0;
+            SyncTargets deleted = Check(setting);
+
+            foreach (string parent in new[] { "a", "b" })
+            {
+                string logs = separator + parent + separator + "logs" + separator;
+                Assert.Equal(CommonValues.ToSource, DirectionOf(toSource, logs + "x.txt"));
+                Assert.Equal(CommonValues.Delete, DirectionOf(deleted, logs + "only.txt"));
+            }
+            Assert.Equal(CommonValues.ToDestination, DirectionOf(toSource, "other.txt"));
+        }
+
+        [Fact]
+        public void RootedPatternsAsTheBrowseButtonsWriteThem()
+        {
+            Write(source, Path.Combine("skip", "s.txt"), "s", old);
+            Write(source, Path.Combine("keep", "skip", "k.txt"), "k", old);
+            Write(source, Path.Combine("rule", "r.txt"), "new", old.AddHours(1));
+            Write(destination, Path.Combine("rule", "r.txt"), "old", old);
+            SyncSetting setting = Setting();
+            setting.DirFilter.Add(new FilterSet { FilterPattern = separator + "skip", FilterType = EDirectoryFilterType.TYPE_EQ });
+            setting.CopySettings.Add(new CopySet { CopyPath = separator + "rule", CopyDirection = 1 });
+
+            SyncTargets targets = Check(setting);
+
+            Assert.DoesNotContain(targets.targets, t => t.FileFrom.Contains("s.txt"));
+            Assert.Equal(CommonValues.ToDestination, DirectionOf(targets, "k.txt"));
+            Assert.Equal(CommonValues.ToSource, DirectionOf(targets, "r.txt"));
         }
     }
 }

@@ -1,0 +1,90 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MulSync.Tests
+{
+    /// <summary>
+    /// Temporary source and destination folders, a data folder for the program's settings, and
+    /// ways to reach a form's controls and wait for its background work.
+    /// </summary>
+    public class Ui : IDisposable
+    {
+        protected readonly string root = Path.Combine(Path.GetTempPath(), "MulSyncTest" + Guid.NewGuid().ToString("N"));
+        protected readonly string source;
+        protected readonly string destination;
+
+        public Ui()
+        {
+            source = Path.Combine(root, "src");
+            destination = Path.Combine(root, "dst");
+            Directory.CreateDirectory(source);
+            Directory.CreateDirectory(destination);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(root, "data"));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(root, true);
+        }
+
+        protected string Write(string folder, string name, string text, DateTime time)
+        {
+            string path = Path.Combine(folder, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            File.SetLastWriteTime(path, time);
+            return path;
+        }
+
+        /// <summary>A setting file as the program writes it, holding one setting.</summary>
+        protected string WriteMul(string body = "")
+        {
+            string path = Path.Combine(root, "test.mul");
+            File.WriteAllText(path, "<settings><version>1</version><dirset><set SetName=\"test\"><fromdir>" + source +
+                "</fromdir><todir>" + destination + "</todir><nosyncsubfolder>0</nosyncsubfolder>" + body + "</set></dirset></settings>");
+            return path;
+        }
+
+        /// <summary>The main window as AppMain starts it, with a setting file named on the command line.</summary>
+        protected static MainForm Start(string file)
+        {
+            MainForm form = new MainForm();
+            form.FileNameArgument = file;
+            form.Trace = new TraceSource("MulSyncTest");
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void Until(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < 30, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Runs Check from the toolbar and waits until the result list is shown.</summary>
+        protected static void Check(MainForm form, string button = "allCheckButton")
+        {
+            Get<ToolStripButton>(form, button).PerformClick();
+            Until(() => form.Enabled);
+        }
+    }
+}
