@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -56,6 +58,32 @@ namespace MulSync.Tests
             Assert.Equal(0, copy.CopyErrorCount);
             Assert.False(Directory.Exists(folder));
             Assert.False(Directory.Exists(Path.Combine(destination, "old")));
+            form.Close();
+        }
+
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] static extern int creat(string path, int mode);
+        [DllImport("libc")] static extern int close(int fd);
+
+        [Fact]
+        public void PropertiesReachTheShellStandIn()
+        {
+            string file = Write(source, "a.txt", "a", DateTime.Now);
+            MainForm form = Start(WriteMul());
+            Check(form);
+            Get<ListView>(form, "syncList").Items[0].Selected = true;
+
+            // The shell stand-in writes to standard output, which is sent to a file meanwhile.
+            string printed = Path.Combine(root, "printed");
+            int stdout = dup(1);
+            int target = creat(printed, Convert.ToInt32("644", 8));
+            dup2(target, 1);
+            Get<ToolStripButton>(form, "leftPropertyButton").PerformClick();
+            dup2(stdout, 1);
+            close(target);
+            close(stdout);
+            Assert.Equal("ShellExecuteEx properties " + file, File.ReadAllText(printed).Trim());
             form.Close();
         }
     }
