@@ -194,6 +194,8 @@ namespace MulSync
 			// The whole SyncSetting object is replaced rather than modified in place.
 			settings[settingNo] = syncSet;
 			configSaved = false;
+			settingModified = false;
+			this.groupBoxSetting.Text = Resources.mesGroupBoxSetting;
 			SetTitle(settingFileName, true);
 			return SettingChangeResult.settingChanged;
 		}
