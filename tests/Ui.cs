@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -32,6 +34,10 @@ namespace MulSync.Tests
 
         public void Dispose()
         {
+            if (dialogTimer != null)
+                dialogTimer.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
             Directory.Delete(root, true);
         }
 
@@ -62,6 +68,33 @@ namespace MulSync.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        readonly Queue<KeyValuePair<Type, Action<Form>>> dialogs = new Queue<KeyValuePair<Type, Action<Form>>>();
+        System.Windows.Forms.Timer dialogTimer;
+
+        /// <summary>
+        /// Answers the next modal window of type T the program opens, as a user would, from a timer
+        /// that ticks inside its modal loop. Answers are given in the order they are queued.
+        /// </summary>
+        protected void OnDialog<T>(Action<T> answer) where T : Form
+        {
+            dialogs.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f)));
+            if (dialogTimer != null)
+                return;
+            dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            dialogTimer.Tick += (sender, e) =>
+            {
+                if (dialogs.Count == 0)
+                    return;
+                Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType() == dialogs.Peek().Key && f.Visible);
+                if (open == null)
+                    return;
+                // Answered after the tick, so that a window the answer opens gets its own tick.
+                Action<Form> next = dialogs.Dequeue().Value;
+                open.BeginInvoke((Action)(() => next(open)));
+            };
+            dialogTimer.Start();
         }
 
         public static T Get<T>(object owner, string name)
