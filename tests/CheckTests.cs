@@ -103,5 +103,133 @@ namespace MulSync.Tests
             Assert.Equal(CommonValues.ToDestination, DirectionOf(targets, "k.txt"));
             Assert.Equal(CommonValues.ToSource, DirectionOf(targets, "r.txt"));
         }
+
+        [Fact]
+        public void TimeAndSizeRules()
+        {
+            Write(source, "second.txt", "same", old.AddSeconds(1));
+            Write(destination, "second.txt", "same", old);
+            Write(source, "size.txt", "longer", old);
+            Write(destination, "size.txt", "short", old);
+            Write(source, "older.txt", "old", old);
+            Write(destination, "older.txt", "new", old.AddSeconds(3));
+
+            SyncTargets ignoring = Check(Setting(), true);
+            SyncTargets exact = Check(Setting());
+
+            Assert.DoesNotContain(ignoring.targets, t => t.FileFrom.EndsWith("second.txt"));
+            Assert.Equal(CommonValues.ToDestination, DirectionOf(exact, "second.txt"));
+            Assert.Equal(CommonValues.ToDestination, DirectionOf(ignoring, "size.txt"));
+            Assert.Equal(CommonValues.ToSource, DirectionOf(ignoring, "older.txt"));
+        }
+
+        [Fact]
+        public void FiltersAndSubFolderChoiceLeaveItemsOut()
+        {
+            Write(source, "keep.txt", "k", old);
+            Write(source, "skip.bak", "s", old);
+            Write(source, "Temp1.log", "t", old);
+            Write(source, Path.Combine("sub", "deep.txt"), "d", old);
+            SyncSetting setting = Setting();
+            setting.FileFilter.Add(new FilterSet { FilterPattern = "*.BAK", FilterType = EDirectoryFilterType.TYPE_WILDCARD });
+            setting.FileFilter.Add(new FilterSet { FilterPattern = "^temp[0-9]", FilterType = EDirectoryFilterType.TYPE_REGEX });
+            Assert.Equal(new[] { "keep.txt", "sub", "deep.txt" }, Check(setting).targets.Select(t => Path.GetFileName(t.FileFrom)));
+
+            setting.NoSyncSubFolder = true;
+            Assert.Equal(new[] { "keep.txt" }, Check(setting).targets.Select(t => Path.GetFileName(t.FileFrom)));
+        }
+
+        [Fact]
+        public void WildCardRules()
+        {
+            Assert.True(WildCard.IsMatch("Report.TXT", "*.txt", StringComparison.OrdinalIgnoreCase));
+            Assert.False(WildCard.IsMatch("Report.TXT", "*.txt", StringComparison.Ordinal));
+            Assert.True(WildCard.IsMatch("abc", "a?c"));
+            Assert.False(WildCard.IsMatch("ac", "a?c"));
+            Assert.False(WildCard.IsMatch("a.txt.bak", "*.txt"));
+            Assert.True(WildCard.IsMatch("", "*"));
+        }
+
+        static CopyProc Copy(SyncTargets targets, bool stopOnFirstError = false, bool useTrash = false, ErrorForm errors = null)
+        {
+            // As MainForm.StartFileCopy joins it.
+            CopyProc copyProc = new CopyProc();
+            copyProc.Trace = new System.Diagnostics.TraceSource("MulSyncTest");
+            copyProc.ErrorReportForm = errors ?? new ErrorForm();
+            copyProc.StopOnFirstError = stopOnFirstError;
+            copyProc.UseTrash = useTrash;
+            copyProc.Targets = targets.targets;
+            BackgroundWorker worker = new BackgroundWorker();
+            worker.WorkerReportsProgress = true;
+            worker.WorkerSupportsCancellation = true;
+            copyProc.Worker = worker;
+            copyProc.Run(worker, new DoWorkEventArgs(null));
+            return copyProc;
+        }
+
+        [Fact]
+        public void CopyCarriesOutThePlan()
+        {
+            Write(source, Path.Combine("made", "f.txt"), "f", old);
+            Write(destination, Path.Combine("back", "b.txt"), "b", old);
+            Write(source, "upd.txt", "old", old);
+            Write(destination, "upd.txt", "newer", old.AddHours(1));
+            Write(destination, "gone.txt", "g", old);
+            Write(destination, "trashed.txt", "t", old);
+            SyncTargets targets = Check(Setting());
+            targets.targets.Single(t => t.FileTo.EndsWith("gone.txt")).Direction = CommonValues.Delete;
+            targets.targets.Single(t => t.FileTo.EndsWith("trashed.txt")).Direction = CommonValues.Delete;
+
+            CopyProc copy = Copy(targets);
+            Assert.True(copy.CopyResult);
+            Assert.Equal("f", File.ReadAllText(Path.Combine(destination, "made", "f.txt")));
+            Assert.Equal("b", File.ReadAllText(Path.Combine(source, "back", "b.txt")));
+            Assert.Equal("newer", File.ReadAllText(Path.Combine(source, "upd.txt")));
+            Assert.False(File.Exists(Path.Combine(destination, "gone.txt")));
+            Assert.False(File.Exists(Path.Combine(destination, "trashed.txt")));
+
+            Write(destination, "trashed.txt", "t", old);
+            targets = Check(Setting());
+            targets.targets.Single(t => t.FileTo.EndsWith("trashed.txt")).Direction = CommonValues.Delete;
+            Assert.True(Copy(targets, useTrash: true).CopyResult);
+            string trash = Path.Combine(root, "data", "Trash");
+            Assert.Equal("t", File.ReadAllText(Path.Combine(trash, "files", "trashed.txt")));
+            Assert.Contains("Path=" + Path.Combine(destination, "trashed.txt"), File.ReadAllText(Path.Combine(trash, "info", "trashed.txt.trashinfo")));
+        }
+
+        [Fact]
+        public void CopyFailuresAreListedAndCanStopTheCopy()
+        {
+            string first = Write(source, "a.txt", "a", old);
+            string second = Write(source, "b.txt", "b", old);
+            SyncTargets targets = Check(Setting());
+            File.Delete(first);
+            File.Delete(second);
+
+            ErrorForm errors = new ErrorForm();
+            CopyProc all = Copy(targets, errors: errors);
+            Assert.False(all.CopyResult);
+            Assert.Equal(2, all.CopyErrorCount);
+            Assert.Equal(2, Get<System.Windows.Forms.ListView>(errors, "errorItemListView").Items.Count);
+
+            errors = new ErrorForm();
+            CopyProc stopped = Copy(targets, stopOnFirstError: true, errors: errors);
+            Assert.Equal(1, stopped.CopyErrorCount);
+            Assert.Equal(first, Get<System.Windows.Forms.ListView>(errors, "errorItemListView").Items[0].Text);
+        }
+
+        [Fact]
+        public void LogLinesCarryTheirTime()
+        {
+            // As AppMain.ParseOptions joins the log to the trace source for /VerboseLog.
+            System.Diagnostics.TraceSource trace = new System.Diagnostics.TraceSource("MulSync");
+            trace.Switch.Level = System.Diagnostics.SourceLevels.Verbose;
+            string log = Util.CreateDataFolder() + "\\MulSync.log";
+            trace.Listeners.Add(new MulSyncTrace(log));
+            trace.TraceEvent(System.Diagnostics.TraceEventType.Verbose, 2, "checked");
+            trace.Close();
+            string line = File.ReadAllLines(Path.Combine(root, "config", "Pellevex", "MulSync", "MulSync.log")).Single();
+            Assert.Matches(@"^\d{4}/\d\d/\d\d \d\d:\d\d:\d\d MulSync Verbose: 2 : checked$", line);
+        }
     }
 }
