@@ -84,10 +84,12 @@ namespace MulSync
         public static IntPtr FindFirstFileEx(string fileName, int infoLevel, out WIN32_FIND_DATA findData, int searchOp, IntPtr filter, int flags)
         {
             findData = default(WIN32_FIND_DATA);
-            DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(fileName));
-            List<WIN32_FIND_DATA> entries = new List<WIN32_FIND_DATA> { Entry(".", dir), Entry("..", dir) };
+            List<WIN32_FIND_DATA> entries;
             try
             {
+                // A share named as \\server\share is a folder path here.
+                DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(fileName.Replace('\\', Path.DirectorySeparatorChar)));
+                entries = new List<WIN32_FIND_DATA> { Entry(".", dir), Entry("..", dir) };
                 foreach (FileSystemInfo info in dir.EnumerateFileSystemInfos())
                     entries.Add(Entry(info.Name, info));
             }
