@@ -150,23 +150,6 @@ namespace MulSync.Tests
             Assert.True(WildCard.IsMatch("", "*"));
         }
 
-        static CopyProc Copy(SyncTargets targets, bool stopOnFirstError = false, bool useTrash = false, ErrorForm errors = null)
-        {
-            // As MainForm.StartFileCopy joins it.
-            CopyProc copyProc = new CopyProc();
-            copyProc.Trace = new System.Diagnostics.TraceSource("MulSyncTest");
-            copyProc.ErrorReportForm = errors ?? new ErrorForm();
-            copyProc.StopOnFirstError = stopOnFirstError;
-            copyProc.UseTrash = useTrash;
-            copyProc.Targets = targets.targets;
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.WorkerReportsProgress = true;
-            worker.WorkerSupportsCancellation = true;
-            copyProc.Worker = worker;
-            copyProc.Run(worker, new DoWorkEventArgs(null));
-            return copyProc;
-        }
-
         [Fact]
         public void CopyCarriesOutThePlan()
         {

@@ -17,22 +17,6 @@ namespace MulSync.Tests
             return list.Items.Cast<ListViewItem>().Single(r => r.Text == path || r.SubItems[2].Text == path);
         }
 
-        /// <summary>Carries out the plan as StartFileCopy joins CopyProc.</summary>
-        static CopyProc Copy(MainForm form, bool stopOnFirstError = false)
-        {
-            CopyProc copyProc = new CopyProc();
-            copyProc.Trace = form.Trace;
-            copyProc.ErrorReportForm = new ErrorForm();
-            copyProc.StopOnFirstError = stopOnFirstError;
-            copyProc.Targets = Get<SyncTargets>(form, "targets").targets;
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.WorkerReportsProgress = true;
-            worker.WorkerSupportsCancellation = true;
-            copyProc.Worker = worker;
-            copyProc.Run(worker, new DoWorkEventArgs(null));
-            return copyProc;
-        }
-
         [Fact]
         public void DeletedFolderTakesItsRowsAlong()
         {
@@ -53,7 +37,7 @@ namespace MulSync.Tests
             Assert.All(items.Where(i => i.FileFrom != folder), i => Assert.Equal(CommonValues.NoAction, i.Direction));
             Assert.Equal(Properties.Resources.mesKeep, Row(list, Path.Combine(folder, "a.txt")).SubItems[1].Text);
 
-            CopyProc copy = Copy(form);
+            CopyProc copy = Copy(Get<SyncTargets>(form, "targets"));
             Assert.True(copy.CopyResult);
             Assert.Equal(0, copy.CopyErrorCount);
             Assert.False(Directory.Exists(folder));

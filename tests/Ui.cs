@@ -113,6 +113,23 @@ namespace MulSync.Tests
             }
         }
 
+        internal static CopyProc Copy(SyncTargets targets, bool stopOnFirstError = false, bool useTrash = false, ErrorForm errors = null)
+        {
+            // As MainForm.StartFileCopy joins it.
+            CopyProc copyProc = new CopyProc();
+            copyProc.Trace = new TraceSource("MulSyncTest");
+            copyProc.ErrorReportForm = errors ?? new ErrorForm();
+            copyProc.StopOnFirstError = stopOnFirstError;
+            copyProc.UseTrash = useTrash;
+            copyProc.Targets = targets.targets;
+            System.ComponentModel.BackgroundWorker worker = new System.ComponentModel.BackgroundWorker();
+            worker.WorkerReportsProgress = true;
+            worker.WorkerSupportsCancellation = true;
+            copyProc.Worker = worker;
+            copyProc.Run(worker, new System.ComponentModel.DoWorkEventArgs(null));
+            return copyProc;
+        }
+
         /// <summary>Runs Check from the toolbar and waits until the result list is shown.</summary>
         protected static void Check(MainForm form, string button = "allCheckButton")
         {
