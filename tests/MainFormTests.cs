@@ -28,7 +28,7 @@ namespace MulSync.Tests
 
             string folder = Path.Combine(source, "old");
             Row(list, folder).Selected = true;
-            Get<ToolStripButton>(form, "deleteButton").PerformClick();
+            Click(form, "deleteButton");
 
             List<SyncTargetItem> items = Get<SyncTargets>(form, "targets").targets;
             Assert.Equal(CommonValues.Delete, items.Single(i => i.FileFrom == folder).Direction);
@@ -61,21 +61,12 @@ namespace MulSync.Tests
             int stdout = dup(1);
             int target = creat(printed, Convert.ToInt32("644", 8));
             dup2(target, 1);
-            Get<ToolStripButton>(form, "leftPropertyButton").PerformClick();
+            Click(form, "leftPropertyButton");
             dup2(stdout, 1);
             close(target);
             close(stdout);
             Assert.Equal("ShellExecuteEx properties " + file, File.ReadAllText(printed).Trim());
             form.Close();
-        }
-
-        static void Click(object form, string button)
-        {
-            object control = form.GetType().GetField(button, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-            if (control is Button)
-                ((Button)control).PerformClick();
-            else
-                ((ToolStripItem)control).PerformClick();
         }
 
         [Fact]

@@ -102,6 +102,16 @@ namespace MulSync.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>Clicks a form's button or tool strip item, as the user does.</summary>
+        public static void Click(object form, string name)
+        {
+            object control = Get<object>(form, name);
+            if (control is Button)
+                ((Button)control).PerformClick();
+            else
+                ((ToolStripItem)control).PerformClick();
+        }
+
         public static void Until(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -133,7 +143,7 @@ namespace MulSync.Tests
         /// <summary>Runs Check from the toolbar and waits until the result list is shown.</summary>
         protected static void Check(MainForm form, string button = "allCheckButton")
         {
-            Get<ToolStripButton>(form, button).PerformClick();
+            Click(form, button);
             Until(() => form.Enabled);
         }
     }
