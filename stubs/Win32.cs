@@ -172,9 +172,10 @@ namespace MulSync
             foreach (string item in fileOp.pFrom.Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string path = Path.GetFullPath(item).TrimEnd(Path.DirectorySeparatorChar);
-                string name = Path.GetFileName(path);
+                string baseName = Path.GetFileName(path);
+                string name = baseName;
                 for (int i = 2; File.Exists(Path.Combine(infos, name + ".trashinfo")); ++i)
-                    name = Path.GetFileName(path) + "." + i;
+                    name = baseName + "." + i;
                 File.WriteAllText(Path.Combine(infos, name + ".trashinfo"), "[Trash Info]\nPath=" +
                     Uri.EscapeUriString(path) + "\nDeletionDate=" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "\n");
                 if (Directory.Exists(path))
