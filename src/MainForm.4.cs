@@ -158,9 +158,9 @@ public partial class MainForm : BaseForm {
             dir = parentDir + Path.DirectorySeparatorChar;
         }
 
-        // Scans only the items that come after the parent folder in items, which assumes each
-        // folder's descendants directly follow it. The scan stops at the first item whose FileFrom
-        // does not start with the folder path.
+        // Scans the items that come after the parent folder in items. A sibling such as "b.txt"
+        // can sort between folder "b" and its descendants, so an item whose FileFrom does not
+        // start with the folder path is passed over rather than ending the scan.
         for (int i = start + 1, n = items.Count; i < n; i++) {
             SyncTargetItem item = items[i];
             // FromとToのパスが同じだとelseに来てしまう
@@ -171,7 +171,7 @@ public partial class MainForm : BaseForm {
                 // is not taken as a child of "C:\a\b". The length check comes first so Substring
                 // never runs past the end of a shorter path.
                 if ((dir.Length > item.FileFrom.Length) || (!item.FileFrom.Substring(0, dir.Length).Equals(dir, StringComparison.OrdinalIgnoreCase))) {
-                    break;
+                    continue;
                 }
                 // items and the list view can be ordered differently, so the item index is mapped
                 // to its row through the row's Tag. ItemPosToViewPos returns -1 when no row
@@ -242,7 +242,7 @@ public partial class MainForm : BaseForm {
         }
 
         // Mirrors SetFromSubItemAction on the To side. Items whose To path is empty are skipped,
-        // and the scan ends at the first To path outside the folder.
+        // and so are To paths outside the folder.
         for (int i = start + 1; i < items.Count; i++) {
             SyncTargetItem item = items[i];
             // FromとToのパスが同じだとelseに来てしまう
@@ -251,7 +251,7 @@ public partial class MainForm : BaseForm {
             }
             else {
                 if ((dir.Length > item.FileTo.Length) || (!item.FileTo.Substring(0, dir.Length).Equals(dir, StringComparison.OrdinalIgnoreCase))) {
-                    break;
+                    continue;
                 }
                 int target = ItemPosToViewPos(i);
                 ListViewItem lvItem = syncList.Items[target];

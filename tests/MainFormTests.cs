@@ -21,10 +21,12 @@ namespace MulSync.Tests
             DateTime time = new DateTime(2020, 1, 1);
             Write(source, Path.Combine("old", "a.txt"), "a", time);
             Write(source, Path.Combine("old", "deeper", "b.txt"), "b", time);
+            // "old.txt" sorts between "old" and the rows under it, and must not end the folder's scan.
+            Write(source, "old.txt", "c", time);
             MainForm form = Start(WriteMul());
             Check(form);
             ListView list = Get<ListView>(form, "syncList");
-            Assert.Equal(4, list.Items.Count);
+            Assert.Equal(5, list.Items.Count);
 
             string folder = Path.Combine(source, "old");
             Row(list, folder).Selected = true;
@@ -32,7 +34,7 @@ namespace MulSync.Tests
 
             List<SyncTargetItem> items = Get<SyncTargets>(form, "targets").targets;
             Assert.Equal(CommonValues.Delete, items.Single(i => i.FileFrom == folder).Direction);
-            Assert.All(items.Where(i => i.FileFrom != folder), i => Assert.Equal(CommonValues.NoAction, i.Direction));
+            Assert.All(items.Where(i => i.FileFrom.StartsWith(folder + Path.DirectorySeparatorChar)), i => Assert.Equal(CommonValues.NoAction, i.Direction));
             Assert.Equal(Properties.Resources.mesKeep, Row(list, Path.Combine(folder, "a.txt")).SubItems[1].Text);
 
             CopyProc copy = Copy(Get<SyncTargets>(form, "targets"));
@@ -40,6 +42,7 @@ namespace MulSync.Tests
             Assert.Equal(0, copy.CopyErrorCount);
             Assert.False(Directory.Exists(folder));
             Assert.False(Directory.Exists(Path.Combine(destination, "old")));
+            Assert.True(File.Exists(Path.Combine(destination, "old.txt")));
             form.Close();
         }
 
