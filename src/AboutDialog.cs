@@ -69,15 +69,16 @@ namespace MulSync
         protected override void WndProc(ref Message m)
         {
             base.WndProc(ref m);
-            // Runs after the base handler. dpiOld is still the old value while ApplyFontAll runs,
-            // so fonts grow by the ratio. dpiOld catches up afterwards, so the next change is
-            // measured from here.
+            // Runs after the base handler. As in Shown, dpiOld takes the new value before
+            // ApplyFontAll runs, so the font pass uses factor 1 and only CreateFont's conversion
+            // to the new DPI applies. The next change is measured from here.
             if (m.Msg == 736)
             {
                 dpiNew = ViewCommon.GetDpi(this);
                 if (dpiOld != 0f && dpiOld != dpiNew)
                 {
                     var increment = dpiNew / dpiOld;
+                    dpiOld = dpiNew;
                     ApplyFontAll(this);
                     Scale(new SizeF(increment, increment));
                 }

@@ -104,6 +104,7 @@ namespace MulSync
         {
             InstalledFontCollection fonts = new InstalledFontCollection();
             FontFamily[] families = fonts.Families;
+            fonts.Dispose();
 
             // Tries the named families in order of preference and takes the first one installed.
             // The last fallback is used without checking that it is installed.
@@ -135,6 +136,7 @@ namespace MulSync
         {
             InstalledFontCollection fonts = new InstalledFontCollection();
             var families = fonts.Families;
+            fonts.Dispose();
             var fonts2 = families.Where(f => f.Name == @"Segoe UI").ToArray();
             if (fonts2.Length != 0)
             {

@@ -167,8 +167,9 @@ namespace MulSync
 
         /// <summary>
         /// For each Confrict item whose source side is a folder (AttributeFrom false), every later
-        /// item whose PathFrom begins with that folder's path becomes NoAction. The same is then
-        /// done for the destination side using PathTo. The Confrict item itself is left unchanged.
+        /// item whose PathFrom begins with that folder's path and a separator becomes NoAction. The
+        /// same is then done for the destination side using PathTo. The Confrict item itself is
+        /// left unchanged.
         /// Items already marked NoAction stay so, and items with a null path are skipped.
         /// </summary>
         private void SolveConfrict()
@@ -190,9 +191,10 @@ namespace MulSync
                         for (int j = i + 1; j < targets.Count; j++)
                         {
                             // A plain string prefix test, so it relies only on the path text and
-                            // not on what exists on disk.
+                            // not on what exists on disk. The separator keeps a sibling such as
+                            // "sub.txt" out of folder "sub".
                             if (targets[j].PathFrom != null
-                                    && targets[j].PathFrom.StartsWith(targets[i].PathFrom) == true)
+                                    && targets[j].PathFrom.StartsWith(targets[i].PathFrom + Path.DirectorySeparatorChar) == true)
                             {
                                 targets[j].Direction = CommonValues.NoAction;
                             }
@@ -207,7 +209,7 @@ namespace MulSync
                         for (int j = i + 1; j < targets.Count; j++)
                         {
                             if (targets[j].PathTo != null
-                                    && targets[j].PathTo.StartsWith(targets[i].PathTo) == true)
+                                    && targets[j].PathTo.StartsWith(targets[i].PathTo + Path.DirectorySeparatorChar) == true)
                             {
                                 targets[j].Direction = CommonValues.NoAction;
                             }
@@ -406,6 +408,7 @@ namespace MulSync
                     // copying or setting attributes. The loop goes on to the next item unless
                     // stopOnFirstError is set.
                     copyErrorCount++;
+                    errorMessage = "";
                     if (targets[i].FileFrom != null)
                     {
                         errorMessage = "同期元：" + targets[i].FileFrom;
@@ -447,8 +450,8 @@ namespace MulSync
         }
 
         /// <summary>
-        /// Sends one path to the recycle bin through the shell delete operation. Its return value
-        /// is ignored.
+        /// Sends one path to the recycle bin through the shell delete operation. A non-zero result
+        /// is thrown as a Win32Exception, so that Run counts and lists the item as a failure.
         /// </summary>
         private void TrashItem(string itemName)
         {
@@ -467,7 +470,11 @@ namespace MulSync
             sh.hNameMappings = IntPtr.Zero;
             sh.lpszProgressTitle = "";
 
-            Win32.SHFileOperation(ref sh);
+            int result = Win32.SHFileOperation(ref sh);
+            if (result != 0)
+            {
+                throw new Win32Exception(result);
+            }
         }
 
         /// <summary>
@@ -483,6 +490,13 @@ namespace MulSync
 
             foreach (FileSystemInfo fileSystemInfo in fileSystemInfos)
             {
+                // A junction or folder link is not entered: the removal of this folder below takes
+                // the link and leaves what it points to.
+                if (0 != (fileSystemInfo.Attributes & FileAttributes.ReparsePoint)
+                        && 0 != (fileSystemInfo.Attributes & FileAttributes.Directory))
+                {
+                    continue;
+                }
                 // Recursion is chosen by the Directory attribute bit of each entry.
                 if (0 != (fileSystemInfo.Attributes & FileAttributes.Directory))
                 {

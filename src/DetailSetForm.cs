@@ -281,7 +281,7 @@ namespace MulSync {
 			f.SourceFolder = sourceFolder;
 			f.TargetFolder = targetFolder;
 			// On cancel the dialog is disposed here. On OK it is read after ShowDialog returns, so
-			// its values must still be available at that point.
+			// its values must still be available at that point, and it is disposed once read.
 			if (f.ShowDialog(this) == DialogResult.Cancel) {
 				f.Dispose();
 				return;
@@ -289,6 +289,7 @@ namespace MulSync {
 			CopySet copySet = new CopySet();
 			copySet.CopyPath = f.CopyPath;
 			copySet.CopyDirection = f.CopyDirection;
+			f.Dispose();
 			copySettings.Add(copySet);
 			ListViewItem item = new ListViewItem();
 			SetCopySet(item, copySet);
@@ -312,6 +313,7 @@ namespace MulSync {
 			CopySet copySet = new CopySet();
 			copySet.CopyPath = f.CopyPath;
 			copySet.CopyDirection = f.CopyDirection;
+			f.Dispose();
 			copySettings[index] = copySet;
 			ListViewItem item = new ListViewItem();
 			SetCopySet(item, copySet);

@@ -60,8 +60,8 @@ namespace MulSync
             item.Text = (String.IsNullOrEmpty(fromFile) ? "" : fromFile);
 
             // Created folders share labels with plain copies: CreateSource shows the to-from text
-            // and CreateDestination the from-to text. A value matching no case adds no direction column,
-            // so toFile then lands in the second column.
+            // and CreateDestination the from-to text. A value matching no case gets an empty
+            // direction column, so toFile stays in the third.
             switch (direction)
             {
                 case (int)CommonValues.ToSource:
@@ -86,6 +86,7 @@ namespace MulSync
                     item.SubItems.Add(Properties.Resources.mesDelete);
                     break;
                 default:
+                    item.SubItems.Add("");
                     break;
             }
 

@@ -733,8 +733,8 @@ namespace MulSync
 			if (fileNameArgument.Length > 0)
 			{
 				// read sync setting file on command line
-				ReadSyncSettingFile(fileNameArgument);
-				settingFileName = fileNameArgument;
+				// A file that could not be read is not taken as the current one.
+				settingFileName = ReadSyncSettingFile(fileNameArgument) ? fileNameArgument : "";
 			}
 			else
 			{
@@ -742,13 +742,16 @@ namespace MulSync
 				// this will point to last settings file
 				if (settingFileName.Length > 0)
 				{
-					ReadSyncSettingFile(settingFileName);
-					if (settingFileName != null)
+					if (ReadSyncSettingFile(settingFileName))
 					{
 						settingHistory[0] = settingFileName;
 						this.historyMenuItem1.Text = "&1 " + settingFileName;
 						this.historyMenuItem1.Visible = true;
 						this.historySeparator.Visible = true;
+					}
+					else
+					{
+						settingFileName = "";
 					}
 				}
 			}
@@ -757,7 +760,8 @@ namespace MulSync
 			SetTitle(settingFileName, false);
 		}
 
-		void ReadSyncSettingFile(string confFile)
+		/// <returns>false when the file could not be read, and then no setting is kept</returns>
+		bool ReadSyncSettingFile(string confFile)
 		{
 			// clear settings;
 			settings.Clear();
@@ -776,6 +780,7 @@ namespace MulSync
 			XmlDocument doc = new XmlDocument();
 			// With no resolver, external DTDs and entities are not fetched while loading.
 			doc.XmlResolver = null;
+			bool read = true;
 			try
 			{
 				int version = 0;
@@ -855,9 +860,13 @@ namespace MulSync
 			}
 			catch (Exception)
 			{
+				// A missing, unreadable or malformed file is reported, and none of it is kept.
+				settings.Clear();
+				read = false;
+				MessageBox.Show(Resources.mesCantOpenFile + ":" + confFile, Resources.mesError,
+					MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
-			// The list box is rebuilt from settings so both stay parallel by index. Sets read
-			// before a parse failure are kept.
+			// The list box is rebuilt from settings so both stay parallel by index.
 			for (int i = 0; i < settings.Count; i++)
 			{
 				SyncSetting syncSet = (SyncSetting)settings[i];
@@ -866,9 +875,12 @@ namespace MulSync
 			prevSel = checkedListBoxSettings.SelectedIndex;
 			settingModified = false;
 			this.groupBoxSetting.Text = Resources.mesGroupBoxSetting;
-			// The file enters the history even when parsing failed, because exceptions are
-			// swallowed above.
-			AddHistory(confFile);
+			// The file enters the history only when it was read.
+			if (read)
+			{
+				AddHistory(confFile);
+			}
+			return read;
 		}
 
 		/// <summary>

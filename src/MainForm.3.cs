@@ -44,6 +44,8 @@ namespace MulSync
             fromPropertyMenuItem.Enabled = false;
             toOpenMenuItem.Enabled = false;
             toPropertyMenuItem.Enabled = false;
+            compareBaseMenuItem.Enabled = false;
+            compareToolStripMenuItem.Enabled = false;
             toFromMenuItem.Enabled = false;
             fromToMenuItem.Enabled = false;
             keepMenuItem.Enabled = false;
@@ -344,6 +346,7 @@ namespace MulSync
                 leftPropertyButton.Enabled = false;
                 rightOpenButton.Enabled = false;
                 rightPropertyButton.Enabled = false;
+                compareButton.Enabled = false;
                 leftButton.Enabled = false;
                 rightButton.Enabled = false;
                 keepButton.Enabled = false;

@@ -345,8 +345,7 @@ public partial class MainForm : BaseForm {
         DialogResult result = dialog.ShowDialog();
         if (result == DialogResult.OK) {
             // ｓｍｌを開く　成功したらタイトルを更新
-            ReadSyncSettingFile(dialog.FileName);
-            settingFileName = dialog.FileName;
+            settingFileName = ReadSyncSettingFile(dialog.FileName) ? dialog.FileName : "";
             SetTitle(settingFileName, false);
 
             // 全部をクリアする

@@ -191,8 +191,7 @@ namespace MulSync
 
             // The file is read first. Only then are the file name, saved flag and title updated,
             // so they describe the setting list just loaded.
-            this.ReadSyncSettingFile(filename);
-            this.settingFileName = filename;
+            this.settingFileName = this.ReadSyncSettingFile(filename) ? filename : "";
             this.configSaved = true;
             SetTitle(this.settingFileName, false);
 
@@ -823,6 +822,7 @@ namespace MulSync
             f.InfoFrom = infoFrom;
             f.InfoTo = infoTo;
             f.ShowDialog(this);
+            f.Dispose();
 
         }
 

@@ -388,15 +388,15 @@ namespace MulSync
             {
                 Rectangle r = SystemInformation.VirtualScreen;
 
+                // Width and height of -1 mean no saved size, so the current size is used, also by
+                // the clamping below.
+                if (_winWidth == -1) _winWidth = Width;
+                if (_winHeight == -1) _winHeight = Height;
                 // 画面内に収める
                 if (_winLeft < r.Left) _winLeft = r.Left;
                 if (r.Left + r.Width < _winLeft + _winWidth) _winLeft = r.Left + r.Width - _winWidth;
                 if (_winTop < r.Top) _winTop = r.Top;
                 if (r.Top + r.Height < _winTop + _winHeight) _winTop = r.Top + r.Height - _winHeight;
-                // Width and height of -1 mean no saved size. The clamping above has already used
-                // -1 as the size, so it runs before these defaults are set.
-                if (_winWidth == -1) _winWidth = Width;
-                if (_winHeight == -1) _winHeight = Height;
 
                 Left = _winLeft;
                 Top = _winTop;

@@ -45,10 +45,9 @@ namespace MulSync
         private void PropCompareForm_Load(object sender, EventArgs e)
         {
             // ファイル名を表示する（比較元優先）
-            if (infoFrom != null)
+            if (infoFrom != null && !string.IsNullOrEmpty(infoFrom.fileName))
             {
-                if (!string.IsNullOrEmpty(infoFrom.fileName))
-                    nameTextBox.Text = infoFrom.fileName;
+                nameTextBox.Text = infoFrom.fileName;
             }
             else if(infoTo != null )
             {

@@ -365,8 +365,10 @@ namespace MulSync
             //OSが最新か調べる
 
             uint ver = Win32.GetVersion();
-            uint major = (ver >> 16) & 0xffff;
-            uint minor = ver & 0xffff;
+            // The low byte holds the major version and the next byte the minor; the high word is
+            // the build.
+            uint major = ver & 0xff;
+            uint minor = (ver >> 8) & 0xff;
             _findexInfoLevels = 0;
             if (major > 6) //Windows10以上の場合
             {
@@ -539,6 +541,8 @@ namespace MulSync
             bool IsFile = true;
 
             bool matchFlag = false;
+            // With the separator, a sibling such as "sub.txt" is not taken as a child of "sub".
+            parentDir += Path.DirectorySeparatorChar;
 
             foreach (KeyValuePair<string, FileItem> p in fromInfo)
             {
@@ -606,6 +610,8 @@ namespace MulSync
             bool IsFile = true;
 
             bool matchFlg = false;
+            // As in SetFromConfrict, the separator keeps siblings out.
+            parentDir += Path.DirectorySeparatorChar;
 
             foreach (KeyValuePair<string, FileItem> p in toInfo)
             {
@@ -875,6 +881,9 @@ namespace MulSync
                 {
                     item = new SyncTargetItem();
                     item.FileTo = "";
+                    // With nothing at the destination, the item is of the source's kind on both
+                    // sides.
+                    toIsFile = isFile;
                     if (copyDirection == COPY_PRIORITY_TO)
                     {
                         item.Direction = DIRECTION_DELETE;
@@ -958,7 +967,6 @@ namespace MulSync
             int baseLen1 = tempFrom1.Length;
             int baseLen2 = tempFrom2.Length;
 
-            bool isFile = true;
             bool toIsFile = true;
             int dircnt = toInfo.Count;
 
@@ -1091,7 +1099,7 @@ namespace MulSync
                 to1.Length = toDirectoryFullLength;
                 item.AttributeTo = fromItem.isFile;
                 item.ParentDirection = -1;
-                item.FromIsFile = isFile;
+                item.FromIsFile = toIsFile;
                 item.ToIsFile = toIsFile;
 
                 targets.Add(item);

@@ -132,7 +132,8 @@ namespace MulSync
 				return "";
 			}
 			//基準フォルダ以下かを調べる
-			if (dlg.SelectedPath.StartsWith(baseFolder, System.StringComparison.OrdinalIgnoreCase) == false){
+			// The separator before skipLength keeps out a sibling such as "C:\BaseX".
+			if (dlg.SelectedPath.StartsWith(baseFolder, System.StringComparison.OrdinalIgnoreCase) == false || dlg.SelectedPath[skipLength - 1] != Path.DirectorySeparatorChar){
 				MessageBox.Show(parentWindow, string.Format("{0}フォルダの下のフォルダを選択してください。", targetDescription), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return "";
 			}

@@ -2,8 +2,9 @@
  * Matches a string against a wildcard pattern, where '?' takes exactly one character and '*' takes
  * any run of characters, including none. One cursor walks the pattern and one walks the input,
  * left to right. A literal run must match in place. A '*' followed by a literal moves the input
- * cursor past the first later occurrence of that literal, with no going back. The match succeeds
- * only when both cursors reach their ends together.
+ * cursor past the first later occurrence of that literal, or past the last one when the literal
+ * ends the pattern, with no going back. The match succeeds only when both cursors reach their
+ * ends together.
  */
 using System;
 
@@ -78,8 +79,11 @@ internal static class WildCard
                 {
                     string literal = pattern.Substring(patternPos, literalEnd - patternPos);
                     // Example: "*.txt" against "a.txt" finds ".txt" at index 1, moving inputPos to
-                    // 5, which equals the input length, so the match succeeds.
-                    int found = input.IndexOf(literal, inputPos, comparisonType);
+                    // 5, which equals the input length, so the match succeeds. A literal that ends
+                    // the pattern must end the input, so "a.txt.txt" is searched from its end.
+                    int found = literalEnd == patternLength
+                        ? input.LastIndexOf(literal, inputLength - 1, inputLength - inputPos, comparisonType)
+                        : input.IndexOf(literal, inputPos, comparisonType);
                     if (found == -1)
                     {
                         return false;

@@ -21,6 +21,7 @@ namespace MulSync
         public const int WM_DPICHANGED = 0x02E0;
         public const uint FILE_ATTRIBUTE_DIRECTORY = 0x10;
         const int ERROR_FILE_NOT_FOUND = 2;
+        const int ERROR_ACCESS_DENIED = 5;
         const int ERROR_NO_MORE_FILES = 18;
         const int ERROR_BAD_NETPATH = 53;
         const int ERROR_NOT_CONNECTED = 2250;
@@ -165,23 +166,31 @@ namespace MulSync
             string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             if (string.IsNullOrEmpty(dataHome))
                 dataHome = Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".local", "share");
-            string files = Path.Combine(dataHome, "Trash", "files");
-            string infos = Path.Combine(dataHome, "Trash", "info");
-            Directory.CreateDirectory(files);
-            Directory.CreateDirectory(infos);
-            foreach (string item in fileOp.pFrom.Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries))
+            try
             {
-                string path = Path.GetFullPath(item).TrimEnd(Path.DirectorySeparatorChar);
-                string baseName = Path.GetFileName(path);
-                string name = baseName;
-                for (int i = 2; File.Exists(Path.Combine(infos, name + ".trashinfo")); ++i)
-                    name = baseName + "." + i;
-                File.WriteAllText(Path.Combine(infos, name + ".trashinfo"), "[Trash Info]\nPath=" +
-                    Uri.EscapeUriString(path) + "\nDeletionDate=" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "\n");
-                if (Directory.Exists(path))
-                    Directory.Move(path, Path.Combine(files, name));
-                else
-                    File.Move(path, Path.Combine(files, name));
+                string files = Path.Combine(dataHome, "Trash", "files");
+                string infos = Path.Combine(dataHome, "Trash", "info");
+                Directory.CreateDirectory(files);
+                Directory.CreateDirectory(infos);
+                foreach (string item in fileOp.pFrom.Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string path = Path.GetFullPath(item).TrimEnd(Path.DirectorySeparatorChar);
+                    string baseName = Path.GetFileName(path);
+                    string name = baseName;
+                    for (int i = 2; File.Exists(Path.Combine(infos, name + ".trashinfo")); ++i)
+                        name = baseName + "." + i;
+                    File.WriteAllText(Path.Combine(infos, name + ".trashinfo"), "[Trash Info]\nPath=" +
+                        Uri.EscapeUriString(path) + "\nDeletionDate=" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "\n");
+                    if (Directory.Exists(path))
+                        Directory.Move(path, Path.Combine(files, name));
+                    else
+                        File.Move(path, Path.Combine(files, name));
+                }
+            }
+            catch (Exception)
+            {
+                // Whatever stops the move, the operation fails as the shell's does.
+                return ERROR_ACCESS_DENIED;
             }
             return 0;
         }

@@ -147,7 +147,31 @@ namespace MulSync.Tests
             Assert.True(WildCard.IsMatch("abc", "a?c"));
             Assert.False(WildCard.IsMatch("ac", "a?c"));
             Assert.False(WildCard.IsMatch("a.txt.bak", "*.txt"));
+            Assert.True(WildCard.IsMatch("a.txt.txt", "*.txt"));
             Assert.True(WildCard.IsMatch("", "*"));
+        }
+
+        [Fact]
+        public void ConflictingFolderLeavesItsSiblingsAlone()
+        {
+            // "one" is a folder in the source and a file in the destination; "two" the other way round.
+            Write(source, Path.Combine("one", "c.txt"), "c", old);
+            Write(destination, "one", "f", old);
+            Write(source, "one.txt", "o", old);
+            Write(destination, Path.Combine("two", "d.txt"), "d", old);
+            Write(source, "two", "f", old);
+            Write(destination, "two.txt", "t", old);
+
+            SyncTargets targets = Check(Setting());
+            Assert.Equal(CommonValues.NoAction, DirectionOf(targets, "c.txt"));
+            Assert.Equal(CommonValues.NoAction, DirectionOf(targets, "d.txt"));
+            Assert.Equal(CommonValues.ToDestination, DirectionOf(targets, "one.txt"));
+            Assert.Equal(CommonValues.ToSource, DirectionOf(targets, "two.txt"));
+
+            Assert.True(Copy(targets).CopyResult);
+            Assert.Equal("o", File.ReadAllText(Path.Combine(destination, "one.txt")));
+            Assert.Equal("t", File.ReadAllText(Path.Combine(source, "two.txt")));
+            Assert.True(File.Exists(Path.Combine(destination, "one")));
         }
 
         [Fact]
@@ -199,6 +223,15 @@ namespace MulSync.Tests
             CopyProc stopped = Copy(targets, stopOnFirstError: true, errors: errors);
             Assert.Equal(1, stopped.CopyErrorCount);
             Assert.Equal(first, Get<System.Windows.Forms.ListView>(errors, "errorItemListView").Items[0].Text);
+
+            // A recycle bin that can't take the file fails the item, and the file stays.
+            string kept = Write(destination, "kept.txt", "k", old);
+            targets = Check(Setting());
+            targets.targets.Single(t => t.FileTo == kept).Direction = CommonValues.Delete;
+            Directory.CreateDirectory(Path.Combine(root, "data"));
+            File.WriteAllText(Path.Combine(root, "data", "Trash"), "");
+            Assert.False(Copy(targets, useTrash: true).CopyResult);
+            Assert.True(File.Exists(kept));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
@@ -23,10 +24,13 @@ namespace MulSync.Tests
             Write(source, Path.Combine("old", "deeper", "b.txt"), "b", time);
             // "old.txt" sorts between "old" and the rows under it, and must not end the folder's scan.
             Write(source, "old.txt", "c", time);
+            // A link in the folder goes with it, and what it points to stays.
+            string outside = Write(root, Path.Combine("outside", "o.txt"), "o", time);
+            symlink(Path.GetDirectoryName(outside), Path.Combine(source, "old", "link"));
             MainForm form = Start(WriteMul());
             Check(form);
             ListView list = Get<ListView>(form, "syncList");
-            Assert.Equal(5, list.Items.Count);
+            Assert.Equal(7, list.Items.Count);
 
             string folder = Path.Combine(source, "old");
             Row(list, folder).Selected = true;
@@ -43,9 +47,11 @@ namespace MulSync.Tests
             Assert.False(Directory.Exists(folder));
             Assert.False(Directory.Exists(Path.Combine(destination, "old")));
             Assert.True(File.Exists(Path.Combine(destination, "old.txt")));
+            Assert.True(File.Exists(outside));
             form.Close();
         }
 
+        [DllImport("libc")] static extern int symlink(string target, string link);
         [DllImport("libc")] static extern int dup(int fd);
         [DllImport("libc")] static extern int dup2(int fd, int fd2);
         [DllImport("libc")] static extern int creat(string path, int mode);
@@ -219,8 +225,20 @@ namespace MulSync.Tests
             string name = null, size = null, runtime = null;
             OnDialog<PropCompareForm>(f => { name = Get<TextBox>(f, "nameTextBox").Text; size = Get<TextBox>(f, "sourceSizeTextBox").Text; Click(f, "OKButton"); });
             Click(form, "compareButton");
-            OnDialog<AboutDialog>(f => { runtime = Get<Label>(f, "labelCLRVersion").Text; Click(f, "okButton"); });
+            float points = 0, pointsAfterDpiChange = 0;
+            OnDialog<AboutDialog>(f =>
+            {
+                Label label = Get<Label>(f, "labelCLRVersion");
+                runtime = label.Text;
+                // Moved to a screen of twice the DPI (message 736): fonts keep their point size.
+                points = label.Font.SizeInPoints;
+                typeof(AboutDialog).GetField("dpiOld", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, Get<float>(f, "dpiOld") / 2);
+                typeof(AboutDialog).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { Message.Create(f.Handle, 736, IntPtr.Zero, IntPtr.Zero) });
+                pointsAfterDpiChange = label.Font.SizeInPoints;
+                Click(f, "okButton");
+            });
             Click(form, "aboutMenuItem");
+            Assert.Equal(points, pointsAfterDpiChange, 1);
             Assert.Equal("a.txt", name);
             Assert.Equal("3", size);
             Assert.Equal(System.Runtime.InteropServices.RuntimeEnvironment.GetSystemVersion(), runtime);
