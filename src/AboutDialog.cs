@@ -1,8 +1,8 @@
 /*
  * About box that shows the runtime version and rescales itself when the screen DPI changes. dpiOld
  * holds the DPI that the layout and fonts were last scaled for, and dpiNew holds the DPI just
- * read. Load seeds both from the form's autoscale height. On first show, and on window message
- * 736, the form is scaled by the ratio of new to old DPI and every control font is rebuilt through
+ * read. Load seeds both from the form's autoscale height. On first show, and on WM_DPICHANGED,
+ * the form is scaled by the ratio of new to old DPI and every control font is rebuilt through
  * CreateFont, which turns points into pixels at the current DPI.
  */
 using System;
@@ -72,7 +72,7 @@ namespace MulSync
             // Runs after the base handler. As in Shown, dpiOld takes the new value before
             // ApplyFontAll runs, so the font pass uses factor 1 and only CreateFont's conversion
             // to the new DPI applies. The next change is measured from here.
-            if (m.Msg == 736)
+            if (m.Msg == Win32.WM_DPICHANGED)
             {
                 dpiNew = ViewCommon.GetDpi(this);
                 if (dpiOld != 0f && dpiOld != dpiNew)

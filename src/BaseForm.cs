@@ -2,7 +2,7 @@
  * Base form that keeps DPI state and swaps control fonts for one picked from the installed fonts.
  * Subclasses call ApplyFont. It picks a family by the running culture, a Japanese list for ja-JP
  * and otherwise Segoe UI, and assigns one Font object to the whole control tree. OnLoad seeds both
- * DPI fields from the form's autoscale height. On window message 736 the form is scaled by the DPI
+ * DPI fields from the form's autoscale height. On WM_DPICHANGED the form is scaled by the DPI
  * ratio and a new font is picked but not applied. CheckForm's WndProc then reapplies the font and
  * updates dpiOld.
  */
@@ -38,7 +38,7 @@ namespace MulSync
         protected override void WndProc(ref Message m)
         {
             base.WndProc(ref m);
-            if (m.Msg == 736)
+            if (m.Msg == Win32.WM_DPICHANGED)
             {
                 dpiNew = ViewCommon.GetDpi(this);
                 // dpiOld is left unchanged here. The subclass sets it after this returns.

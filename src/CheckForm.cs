@@ -53,7 +53,7 @@ namespace MulSync
             base.WndProc(ref m);
             // After the base scaling, the font is reapplied at the new DPI and dpiOld is marked
             // current.
-            if (m.Msg == 736)
+            if (m.Msg == Win32.WM_DPICHANGED)
             {
                 ApplyFont(this);
                 dpiOld = dpiNew;

@@ -48,7 +48,7 @@ namespace MulSync
 				}
 			}
 			base.WndProc(ref m);
-			if (m.Msg == 0x2e0) { //0x2e0:WM_DPICHANGED
+			if (m.Msg == Win32.WM_DPICHANGED) {
 				ApplyFont(this);
 				dpiOld = dpiNew;
 			}

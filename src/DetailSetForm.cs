@@ -138,13 +138,13 @@ namespace MulSync {
 		private void SetFilterSet(ListViewItem item, FilterSet fileFilter) {
 			item.Text = fileFilter.FilterPattern;
 			switch (fileFilter.FilterType) {
-				case 0:
+				case EDirectoryFilterType.TYPE_EQ:
 					item.SubItems.Add(Properties.Resources.mesExactMatch);
 					break;
-				case 1:
+				case EDirectoryFilterType.TYPE_WILDCARD:
 					item.SubItems.Add(Properties.Resources.mesWildcard);
 					break;
-				case 2:
+				case EDirectoryFilterType.TYPE_REGEX:
 					item.SubItems.Add(Properties.Resources.mesRegularExpression);
 					break;
 			}

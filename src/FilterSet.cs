@@ -1,6 +1,6 @@
 /*
  * Holds one exclusion filter, a pattern and its kind, and can prebuild a case-insensitive compiled
- * regex when the kind is 2.
+ * regex for a regular expression.
  */
 using System;
 using System.Text.RegularExpressions;
@@ -39,14 +39,14 @@ namespace MulSync
         /// </summary>
         public void compile()
         {
-            // Only a non-empty pattern of type 2 builds a regex; otherwise RegexObj keeps its
+            // Only a non-empty regular expression builds a regex; otherwise RegexObj keeps its
             // previous value, which is null if none was built. A changed pattern needs another
             // call, and an invalid pattern throws from the Regex constructor.
             if (String.IsNullOrEmpty(filter))
             {
                 return;
             }
-            if (filterType != 2) //2 正規表現
+            if (filterType != EDirectoryFilterType.TYPE_REGEX)
             {
                 return;
             }

@@ -363,11 +363,11 @@ namespace MulSync
                 deleteMenuItem.Enabled = false;
                 return;
             }
-            // Values 0 to 4 are handled. Any other value leaves every control in the state it had
-            // before.
+            // DirectionForFrom to DirectionConflict are handled. Any other value leaves every
+            // control in the state it had before.
             switch (items[itemIndex].OriginalDirection)
             {
-                case 0:
+                case DirectionForFrom:
                     leftOpenButton.Enabled = true;
                     leftPropertyButton.Enabled = true;
                     rightOpenButton.Enabled = true;
@@ -399,7 +399,7 @@ namespace MulSync
                         leftPropertyButton.Enabled = false;
                     }
                     break;
-                case 1:
+                case DirectionForTo:
                     leftOpenButton.Enabled = true;
                     leftPropertyButton.Enabled = true;
                     rightOpenButton.Enabled = true;
@@ -433,7 +433,7 @@ namespace MulSync
                     break;
                 // In this case the left-side open and the copy rightwards are always disabled,
                 // whatever the file names are.
-                case 2:
+                case DirectionDirFrom:
                     leftOpenButton.Enabled = false;
                     leftPropertyButton.Enabled = false;
                     rightOpenButton.Enabled = true;
@@ -456,7 +456,7 @@ namespace MulSync
                     break;
                 // In this case the right-side open and the copy leftwards are always disabled,
                 // whatever the file names are.
-                case 3:
+                case DirectionDirTo:
                     leftOpenButton.Enabled = true;
                     leftPropertyButton.Enabled = true;
                     rightOpenButton.Enabled = false;
@@ -477,7 +477,7 @@ namespace MulSync
                     keepMenuItem.Enabled = true;
                     deleteMenuItem.Enabled = true;
                     break;
-                case 4:
+                case DirectionConflict:
                     leftOpenButton.Enabled = true;
                     leftPropertyButton.Enabled = true;
                     rightOpenButton.Enabled = true;
@@ -604,58 +604,59 @@ namespace MulSync
 
         /// <summary>
         /// Moves one item from the counter of its previous direction to the counter of its new
-        /// direction. Directions 0 and 2 share slot 0, 1 and 3 share slot 1, 6 uses slot 2, 4 uses
-        /// slot 3 and 5 uses slot 4. For example, changing from 4 to 0 decrements slot 3 and
-        /// increments slot 0. A value outside 0 to 6 changes no counter on that side, so totals
-        /// only stay consistent when both values are in range.
+        /// direction. DirectionForFrom and DirectionDirFrom share slot 0, DirectionForTo and
+        /// DirectionDirTo share slot 1, OperationDelete uses slot 2, DirectionConflict uses slot 3
+        /// and DirectionDoSame uses slot 4. For example, changing from DirectionConflict to
+        /// DirectionForFrom decrements slot 3 and increments slot 0. Any other value changes no
+        /// counter on that side, so totals only stay consistent when both values are in range.
         /// </summary>
         private void ChangeCount(int previous, int next)
         {
             switch (previous)
             {
-                case 0:
+                case DirectionForFrom:
                     itemsCount[0] -= 1;
                     break;
-                case 1:
+                case DirectionForTo:
                     itemsCount[1] -= 1;
                     break;
-                case 2:
+                case DirectionDirFrom:
                     itemsCount[0] -= 1;
                     break;
-                case 3:
+                case DirectionDirTo:
                     itemsCount[1] -= 1;
                     break;
-                case 4:
+                case DirectionConflict:
                     itemsCount[3]--;
                     break;
-                case 5:
+                case DirectionDoSame:
                     itemsCount[4]--;
                     break;
-                case 6:
+                case OperationDelete:
                     itemsCount[2]--;
                     break;
             }
             switch (next)
             {
-                case 0:
+                case DirectionForFrom:
                     itemsCount[0] += 1;
                     break;
-                case 1:
+                case DirectionForTo:
                     itemsCount[1] += 1;
                     break;
-                case 2:
+                case DirectionDirFrom:
                     itemsCount[0] += 1;
                     break;
-                case 3:
+                case DirectionDirTo:
                     itemsCount[1] += 1;
                     break;
-                case 4:
+                case DirectionConflict:
                     itemsCount[3]++;
                     break;
-                case 5:
+                case DirectionDoSame:
                     itemsCount[4]++;
                     break;
-                case 6:
+                case OperationDelete:
                     itemsCount[2]++;
                     break;
             }
@@ -691,60 +692,61 @@ namespace MulSync
                     int prevDir = item.Direction;
                     switch (item.OriginalDirection)
                     {
-                        case 0:
+                        case DirectionForFrom:
                             // Copying leftwards needs a destination name. Without one the item
                             // keeps its current direction.
                             if (string.IsNullOrEmpty(item.FileTo))
                             {
                                 break;
                             }
-                            item.Direction = 0;
-                            ChangeCount(prevDir, 0);
+                            item.Direction = DirectionForFrom;
+                            ChangeCount(prevDir, DirectionForFrom);
                             lvi.SubItems[1].Text = Properties.Resources.mesToFrom;
                             SetToFromColor(lvi);
                             break;
-                        case 1:
+                        case DirectionForTo:
                             if (string.IsNullOrEmpty(item.FileTo))
                             {
                                 break;
                             }
-                            item.Direction = 0;
-                            ChangeCount(prevDir, 0);
+                            item.Direction = DirectionForFrom;
+                            ChangeCount(prevDir, DirectionForFrom);
                             lvi.SubItems[1].Text = Properties.Resources.mesToFrom;
                             SetToFromColor(lvi);
                             break;
-                        case 2:
-                            // This case uses direction 2 instead of 0, and the same value 2 is
-                            // passed to the item's sub-entries on the To side.
-                            SetToSubItemAction(item.FileTo, index, 2);
-                            item.Direction = 2;
-                            ChangeCount(prevDir, 2);
+                        case DirectionDirFrom:
+                            // This case uses DirectionDirFrom instead of DirectionForFrom, and the
+                            // same value is passed to the item's sub-entries on the To side.
+                            SetToSubItemAction(item.FileTo, index, DirectionDirFrom);
+                            item.Direction = DirectionDirFrom;
+                            ChangeCount(prevDir, DirectionDirFrom);
                             lvi.SubItems[1].Text = Properties.Resources.mesToFrom;
                             SetToFromColor(lvi);
                             break;
                         // Sub-entries are updated only for sides that are not plain files. The
-                        // From side gets 6 and the To side gets 0, while the item itself gets 0.
-                        case 4:
+                        // From side gets OperationDelete and the To side gets DirectionForFrom,
+                        // while the item itself gets DirectionForFrom.
+                        case DirectionConflict:
                             if (!item.FromIsFile)
                             {
-                                SetFromSubItemAction(item.FileFrom, index, 6);
+                                SetFromSubItemAction(item.FileFrom, index, OperationDelete);
                             }
                             if (!item.ToIsFile)
                             {
-                                SetToSubItemAction(item.FileTo, index, 0);
+                                SetToSubItemAction(item.FileTo, index, DirectionForFrom);
                             }
-                            item.Direction = 0;
-                            ChangeCount(prevDir, 0);
+                            item.Direction = DirectionForFrom;
+                            ChangeCount(prevDir, DirectionForFrom);
                             lvi.SubItems[1].Text = Properties.Resources.mesToFrom;
                             SetToFromColor(lvi);
                             break;
-                        case 5:
+                        case DirectionDoSame:
                             if (string.IsNullOrEmpty(item.FileTo))
                             {
                                 break;
                             }
-                            item.Direction = 0;
-                            ChangeCount(prevDir, 0);
+                            item.Direction = DirectionForFrom;
+                            ChangeCount(prevDir, DirectionForFrom);
                             lvi.SubItems[1].Text = Properties.Resources.mesToFrom;
                             SetToFromColor(lvi);
                             break;
@@ -758,8 +760,8 @@ namespace MulSync
 
         /// <summary>
         /// This is the mirror of ChangeLeft: it sets selected top-level items to copy rightwards.
-        /// The roles of FileFrom and FileTo and of directions 0/1 and 2/3 are swapped, and case 2
-        /// has no effect.
+        /// The roles of FileFrom and FileTo, of DirectionForFrom and DirectionForTo and of
+        /// DirectionDirFrom and DirectionDirTo are swapped, and DirectionDirFrom has no effect.
         /// </summary>
         private void ChangeRight()
         {
@@ -783,60 +785,60 @@ namespace MulSync
                     int prevDir = item.Direction;
                     switch (item.OriginalDirection)
                     {
-                        case 0:
+                        case DirectionForFrom:
                             // Copying rightwards needs a source name. Without one the item keeps
                             // its current direction.
                             if (string.IsNullOrEmpty(item.FileFrom))
                             {
                                 break;
                             }
-                            item.Direction = 1;
-                            ChangeCount(prevDir, 1);
+                            item.Direction = DirectionForTo;
+                            ChangeCount(prevDir, DirectionForTo);
                             lvi.SubItems[1].Text = Properties.Resources.mesFromTo;
                             SetFromToColor(lvi);
                             break;
-                        case 1:
+                        case DirectionForTo:
                             if (string.IsNullOrEmpty(item.FileFrom))
                             {
                                 break;
                             }
-                            item.Direction = 1;
-                            ChangeCount(prevDir, 1);
+                            item.Direction = DirectionForTo;
+                            ChangeCount(prevDir, DirectionForTo);
                             lvi.SubItems[1].Text = Properties.Resources.mesFromTo;
                             SetFromToColor(lvi);
                             break;
-                        case 3:
-                            // This case uses direction 3, and the From-side sub-entries get the
+                        case DirectionDirTo:
+                            // This case uses DirectionDirTo, and the From-side sub-entries get the
                             // same value.
-                            SetFromSubItemAction(item.FileFrom, index, 3);
-                            item.Direction = 3;
-                            ChangeCount(prevDir, 3);
+                            SetFromSubItemAction(item.FileFrom, index, DirectionDirTo);
+                            item.Direction = DirectionDirTo;
+                            ChangeCount(prevDir, DirectionDirTo);
                             lvi.SubItems[1].Text = Properties.Resources.mesFromTo;
                             SetFromToColor(lvi);
                             break;
-                        case 4:
+                        case DirectionConflict:
                             // Sub-entries are updated only for sides that are not plain files. The
-                            // From side gets 1 and the To side gets 6.
+                            // From side gets DirectionForTo and the To side gets OperationDelete.
                             if (!item.FromIsFile)
                             {
-                                SetFromSubItemAction(item.FileFrom, index, 1);
+                                SetFromSubItemAction(item.FileFrom, index, DirectionForTo);
                             }
                             if (!item.ToIsFile)
                             {
-                                SetToSubItemAction(item.FileTo, index, 6);
+                                SetToSubItemAction(item.FileTo, index, OperationDelete);
                             }
-                            item.Direction = 1;
-                            ChangeCount(prevDir, 1);
+                            item.Direction = DirectionForTo;
+                            ChangeCount(prevDir, DirectionForTo);
                             lvi.SubItems[1].Text = Properties.Resources.mesFromTo;
                             SetFromToColor(lvi);
                             break;
-                        case 5:
+                        case DirectionDoSame:
                             if (string.IsNullOrEmpty(item.FileFrom))
                             {
                                 break;
                             }
-                            item.Direction = 1;
-                            ChangeCount(prevDir, 1);
+                            item.Direction = DirectionForTo;
+                            ChangeCount(prevDir, DirectionForTo);
                             lvi.SubItems[1].Text = Properties.Resources.mesFromTo;
                             SetFromToColor(lvi);
                             break;

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace MulSync {
 public partial class MainForm : BaseForm {
     /// <summary>
-    /// Sets every selected top-level item to Keep (5). Items locked by a parent are skipped because
-    /// their state follows that parent.
+    /// Sets every selected top-level item to Keep (DirectionDoSame). Items locked by a parent are
+    /// skipped because their state follows that parent.
     /// </summary>
     private void ChangeKeep() {
         int item = -1;
@@ -30,47 +30,47 @@ public partial class MainForm : BaseForm {
             }
             int direction = sItem.Direction;
             switch (sItem.OriginalDirection) {
-                case 0:
-                    sItem.Direction = 5;
+                case DirectionForFrom:
+                    sItem.Direction = DirectionDoSame;
                     // ChangeCount moves this item from its old direction tally into the new one,
                     // so the status counts stay consistent.
-                    ChangeCount(direction, 5);
+                    ChangeCount(direction, DirectionDoSame);
                     lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                     SetKeepColor(lvItem);
                     break;
-                case 1:
-                    sItem.Direction = 5;
-                    ChangeCount(direction, 5);
+                case DirectionForTo:
+                    sItem.Direction = DirectionDoSame;
+                    ChangeCount(direction, DirectionDoSame);
                     lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                     SetKeepColor(lvItem);
                     break;
-                case 2:
+                case DirectionDirFrom:
                     // For a To-side-only item, the children are updated under the To folder path.
-                    // For a one-side-delete item (case 3), they are updated under the From folder
+                    // For a one-side-delete item (DirectionDirTo), they are updated under the From folder
                     // path.
-                    SetToSubItemAction(sItem.FileTo, target, 5);
-                    sItem.Direction = 5;
-                    ChangeCount(direction, 5);
+                    SetToSubItemAction(sItem.FileTo, target, DirectionDoSame);
+                    sItem.Direction = DirectionDoSame;
+                    ChangeCount(direction, DirectionDoSame);
                     lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                     SetKeepColor(lvItem);
                     break;
-                case 3:
-                    SetFromSubItemAction(sItem.FileFrom, target, 5);
-                    sItem.Direction = 5;
-                    ChangeCount(direction, 5);
+                case DirectionDirTo:
+                    SetFromSubItemAction(sItem.FileFrom, target, DirectionDoSame);
+                    sItem.Direction = DirectionDoSame;
+                    ChangeCount(direction, DirectionDoSame);
                     lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                     SetKeepColor(lvItem);
                     break;
-                case 4:
-                    sItem.Direction = 5;
-                    ChangeCount(direction, 5);
-                    // An item with no change (4) may be a folder on either side, so children are
-                    // updated on each side that is a directory.
+                case DirectionConflict:
+                    sItem.Direction = DirectionDoSame;
+                    ChangeCount(direction, DirectionDoSame);
+                    // A conflicting item (DirectionConflict) may be a folder on either side, so
+                    // children are updated on each side that is a directory.
                     if (!sItem.FromIsFile) {
-                        SetFromSubItemAction(sItem.FileFrom, target, 5);
+                        SetFromSubItemAction(sItem.FileFrom, target, DirectionDoSame);
                     }
                     if (!sItem.ToIsFile) {
-                        SetToSubItemAction(sItem.FileTo, target, 5);
+                        SetToSubItemAction(sItem.FileTo, target, DirectionDoSame);
                     }
                     lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                     SetKeepColor(lvItem);
@@ -82,8 +82,8 @@ public partial class MainForm : BaseForm {
     }
 
     /// <summary>
-    /// Same flow as ChangeKeep, but sets Delete (6). Children become locked Keep rows under this
-    /// parent.
+    /// Same flow as ChangeKeep, but sets Delete (OperationDelete). Children become locked Keep rows
+    /// under this parent.
     /// </summary>
     private void ChangeDelete() {
         int item = -1;
@@ -103,41 +103,41 @@ public partial class MainForm : BaseForm {
             }
             int direction = sItem.Direction;
             switch (sItem.OriginalDirection) {
-                case 0:
-                    sItem.Direction = 6;
-                    ChangeCount(direction, 6);
+                case DirectionForFrom:
+                    sItem.Direction = OperationDelete;
+                    ChangeCount(direction, OperationDelete);
                     lvItem.SubItems[1].Text = Properties.Resources.mesDelete;
                     SetDeleteColor(lvItem);
                     break;
-                case 1:
-                    sItem.Direction = 6;
-                    ChangeCount(direction, 6);
+                case DirectionForTo:
+                    sItem.Direction = OperationDelete;
+                    ChangeCount(direction, OperationDelete);
                     lvItem.SubItems[1].Text = Properties.Resources.mesDelete;
                     SetDeleteColor(lvItem);
                     break;
-                case 2:
-                    SetToSubItemAction(sItem.FileTo, target, 6);
-                    sItem.Direction = 6;
-                    ChangeCount(direction, 6);
+                case DirectionDirFrom:
+                    SetToSubItemAction(sItem.FileTo, target, OperationDelete);
+                    sItem.Direction = OperationDelete;
+                    ChangeCount(direction, OperationDelete);
                     lvItem.SubItems[1].Text = Properties.Resources.mesDelete;
                     SetDeleteColor(lvItem);
                     break;
-                case 3:
-                    SetFromSubItemAction(sItem.FileFrom, target, 6);
-                    sItem.Direction = 6;
-                    ChangeCount(direction, 6);
+                case DirectionDirTo:
+                    SetFromSubItemAction(sItem.FileFrom, target, OperationDelete);
+                    sItem.Direction = OperationDelete;
+                    ChangeCount(direction, OperationDelete);
                     lvItem.SubItems[1].Text = Properties.Resources.mesDelete;
                     SetDeleteColor(lvItem);
                     break;
-                case 4:
+                case DirectionConflict:
                     if (!sItem.FromIsFile) {
-                        SetFromSubItemAction(sItem.FileFrom, target, 6);
+                        SetFromSubItemAction(sItem.FileFrom, target, OperationDelete);
                     }
                     if (!sItem.ToIsFile) {
-                        SetToSubItemAction(sItem.FileTo, target, 6);
+                        SetToSubItemAction(sItem.FileTo, target, OperationDelete);
                     }
-                    sItem.Direction = 6;
-                    ChangeCount(direction, 6);
+                    sItem.Direction = OperationDelete;
+                    ChangeCount(direction, OperationDelete);
                     lvItem.SubItems[1].Text = Properties.Resources.mesDelete;
                     SetDeleteColor(lvItem);
                     break;
@@ -183,46 +183,47 @@ public partial class MainForm : BaseForm {
                 switch (direction) {
                     // The From->To and one-side-delete choices release the child from its parent:
                     // ParentDirection -1 makes it editable again and restores its own direction.
-                    case 1: // From -> To
+                    case DirectionForTo: // From -> To
                         item.ParentDirection = -1;
                         item.Direction = item.OriginalDirection;
                         lvItem.SubItems[1].Text = Properties.Resources.mesFromTo;
                         SetFromToColor(lvItem);
                         ChangeCount(sourithDirection, direction);
                         break;
-                    case 3: // To <- FromとTo どちらかが削除　Fromが削除なら
+                    case DirectionDirTo: // To <- FromとTo どちらかが削除　Fromが削除なら
                         item.ParentDirection = -1;
                         item.Direction = item.OriginalDirection;
                         lvItem.SubItems[1].Text = Properties.Resources.mesFromTo;
                         SetFromToColor(lvItem);
                         ChangeCount(sourithDirection, direction);
                         break;
-                    // For the keep-like choices (4, 5 and 6) the child is locked to its parent
-                    // through ParentDirection, and the list menus then disable per-item changes
-                    // for it.
-                    case 4: // 変更なし
+                    // For the keep-like choices (DirectionConflict, DirectionDoSame and
+                    // OperationDelete) the child is locked to its parent through ParentDirection,
+                    // and the list menus then disable per-item changes for it.
+                    case DirectionConflict: // 変更なし
                         item.ParentDirection = direction;
-                        item.Direction = 5;
+                        item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
                         ChangeCount(sourithDirection, direction);
                         break;
-                    case 5: // 残す
+                    case DirectionDoSame: // 残す
                         item.ParentDirection = direction;
-                        item.Direction = 5;
+                        item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
                         ChangeCount(sourithDirection, direction);
                         break;
-                    // A child under a deleted parent is shown as Keep, and it is counted as 5
-                    // rather than 6, because the parent's delete already covers it.
+                    // A child under a deleted parent is shown as Keep, and it is counted as
+                    // OperationFollow rather than OperationDelete, because the parent's delete
+                    // already covers it.
                     // ParentDirection records the real cause.
-                    case 6: // 削除
+                    case OperationDelete: // 削除
                         item.ParentDirection = direction;
-                        item.Direction = 5;
+                        item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
-                        ChangeCount(sourithDirection, 5);
+                        ChangeCount(sourithDirection, OperationFollow);
                         break;
                 }
             }
@@ -258,40 +259,40 @@ public partial class MainForm : BaseForm {
                 int sourithDirection = item.Direction;
 
                 switch (direction) {
-                    case 0: // From <- To
+                    case DirectionForFrom: // From <- To
                         item.ParentDirection = -1;
                         item.Direction = item.OriginalDirection;
                         lvItem.SubItems[1].Text = Properties.Resources.mesToFrom;
                         SetToFromColor(lvItem);
                         ChangeCount(sourithDirection, direction);
                         break;
-                    case 2: // From -> To FromとTo どちらかが削除　Toが削除なら
+                    case DirectionDirFrom: // From -> To FromとTo どちらかが削除　Toが削除なら
                         item.ParentDirection = -1;
                         item.Direction = item.OriginalDirection;
                         lvItem.SubItems[1].Text = Properties.Resources.mesToFrom;
                         SetToFromColor(lvItem);
                         ChangeCount(sourithDirection, direction);
                         break;
-                    case 4: // 変更なし
+                    case DirectionConflict: // 変更なし
                         item.ParentDirection = direction;
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
                         ChangeCount(sourithDirection, direction);
                         break;
-                    case 5: // 残す
+                    case DirectionDoSame: // 残す
                         item.ParentDirection = direction;
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
                         ChangeCount(sourithDirection, direction);
                         break;
-                    case 6: // 削除
+                    case OperationDelete: // 削除
                         item.ParentDirection = direction;
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
-                        ChangeCount(sourithDirection, 5);
+                        ChangeCount(sourithDirection, OperationFollow);
                         break;
                 }
             }
@@ -911,19 +912,19 @@ public partial class MainForm : BaseForm {
                 canTo = true;
                 switch (org) {
                     // 0:相互反映 1:Fromのみ反映 2:Toのみ反映 3:片方削除 4:変更なし
-                    case 0:
+                    case DirectionForFrom:
                         canFrom = true;
                         canTo = true;
                         break;
-                    case 1:
+                    case DirectionForTo:
                         canFrom = true;
                         canTo = true;
                         break;
-                    case 2:
+                    case DirectionDirFrom:
                         canFrom = false;
                         canTo = true;
                         break;
-                    case 3:
+                    case DirectionDirTo:
                         canFrom = true;
                         canTo = false;
                         break;

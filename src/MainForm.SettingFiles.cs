@@ -928,8 +928,8 @@ namespace MulSync
 		{
 			FilterSet filterSet = new FilterSet();
 			filterSet.FilterPattern = element.InnerText;
-			// Type 0 is the default when the attribute is missing or not numeric.
-			filterSet.FilterType = 0;
+			// An exact match is the default when the attribute is missing or not numeric.
+			filterSet.FilterType = EDirectoryFilterType.TYPE_EQ;
 			for (int j = 0; j < element.Attributes.Count; j++)
 			{
 				if (element.Attributes[j].Name.Equals(FILTER_TYPE))

@@ -242,9 +242,8 @@ namespace MulSync
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             base.WndProc(ref m);
-            // 0x2E0 is WM_DPICHANGED, sent when the window moves to a monitor with a different
-            // DPI.
-            if (m.Msg == 0x2E0)
+            // WM_DPICHANGED is sent when the window moves to a monitor with a different DPI.
+            if (m.Msg == Win32.WM_DPICHANGED)
             {
                 dpiNew = ViewCommon.GetDpi(this);
                 // DPIの変更

@@ -131,9 +131,7 @@ namespace MulSync
             // applied.
             base.WndProc(ref m);
 
-            const int WM_DPICHANGED = 0x02E0;
-
-            if (m.Msg == WM_DPICHANGED)
+            if (m.Msg == Win32.WM_DPICHANGED)
             {
                 ApplyFont(this);
 

@@ -31,7 +31,7 @@ namespace MulSync
 		protected override void WndProc(ref System.Windows.Forms.Message m)
 		{
 			base.WndProc(ref m);
-			if (m.Msg == 0x2e0) { //0x2e0:WM_DPICHANGED
+			if (m.Msg == Win32.WM_DPICHANGED) {
 				ApplyFont(this);
 				// Storing dpiNew as the baseline keeps the next ratio computed from the DPI now in
 				// effect.

@@ -230,10 +230,10 @@ namespace MulSync.Tests
             {
                 Label label = Get<Label>(f, "labelCLRVersion");
                 runtime = label.Text;
-                // Moved to a screen of twice the DPI (message 736): fonts keep their point size.
+                // Moved to a screen of twice the DPI (WM_DPICHANGED): fonts keep their point size.
                 points = label.Font.SizeInPoints;
                 typeof(AboutDialog).GetField("dpiOld", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, Get<float>(f, "dpiOld") / 2);
-                typeof(AboutDialog).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { Message.Create(f.Handle, 736, IntPtr.Zero, IntPtr.Zero) });
+                typeof(AboutDialog).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { Message.Create(f.Handle, Win32.WM_DPICHANGED, IntPtr.Zero, IntPtr.Zero) });
                 pointsAfterDpiChange = label.Font.SizeInPoints;
                 Click(f, "okButton");
             });
