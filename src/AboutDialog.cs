@@ -110,10 +110,7 @@ namespace MulSync
             var versionClr = RuntimeEnvironment.GetSystemVersion();
             labelCLRVersion.Text = versionClr;
 
-            var x = Owner.Left;
-            var y = Owner.Top;
-
-            // The dialog must be shown with an owner, because Owner is dereferenced just above.
+            // The dialog must be shown with an owner, because Centering reads it.
             Util.Centering(Owner, this);
         }
 

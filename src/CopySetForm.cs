@@ -100,11 +100,8 @@ namespace MulSync
                 this.radioButtonToFrom.Checked = true;
             }
 
-            int left = this.Owner.Left;
-            int top = this.Owner.Top;
-
             // Centres this dialog over its owner, so the dialog must be shown with an owner, since
-            // Owner is read here and above without a null check.
+            // Owner is read here without a null check.
             Util.Centering(this.Owner, this);
         }
 

@@ -64,25 +64,25 @@ namespace MulSync
             // direction column, so toFile stays in the third.
             switch (direction)
             {
-                case (int)CommonValues.ToSource:
+                case CommonValues.ToSource:
                     item.SubItems.Add(Properties.Resources.mesToFrom);
                     break;
-                case (int)CommonValues.ToDestination:
+                case CommonValues.ToDestination:
                     item.SubItems.Add(Properties.Resources.mesFromTo);
                     break;
-                case (int)CommonValues.CreateSource:
+                case CommonValues.CreateSource:
                     item.SubItems.Add(Properties.Resources.mesToFrom);
                     break;
-                case (int)CommonValues.CreateDestination:
+                case CommonValues.CreateDestination:
                     item.SubItems.Add(Properties.Resources.mesFromTo);
                     break;
-                case (int)CommonValues.Confrict:
+                case CommonValues.Confrict:
                     item.SubItems.Add(Properties.Resources.mesConfrict);
                     break;
-                case (int)CommonValues.NoAction:
+                case CommonValues.NoAction:
                     item.SubItems.Add(Properties.Resources.mesKeep);
                     break;
-                case (int)CommonValues.Delete:
+                case CommonValues.Delete:
                     item.SubItems.Add(Properties.Resources.mesDelete);
                     break;
                 default:
@@ -96,9 +96,6 @@ namespace MulSync
 
         private void ErrorForm_Load(object sender, EventArgs e)
         {
-            int left = this.Owner.Left;
-            int top = this.Owner.Top;
-
             // Centres on the owner, so Owner must be set when the dialog is shown.
             Util.Centering(this.Owner, this);
         }

@@ -119,9 +119,6 @@ namespace MulSync
         private void TextForm_Load(object sender, EventArgs e)
         {
             //オーナーウィンドウの中央に表示
-            _ = Owner.Left;
-            _ = Owner.Top;
-
             // The form is centred on Owner, so this dialog must be shown with an owner or the Load
             // handler will fail.
             Util.Centering(Owner, this);

@@ -362,7 +362,7 @@ public partial class MainForm : BaseForm {
         }
         else if (settingModified && position != -1) {
             prevSel = -1;
-            SyncSetting set = (SyncSetting)settings[position];
+            SyncSetting set = settings[position];
             checkedListBoxSettings.Items[position] = set.Name;
         }
     }
@@ -374,7 +374,7 @@ public partial class MainForm : BaseForm {
             SettingChangeResult changeResult = CheckSettingModified(position);
             if (changeResult == SettingChangeResult.settingChanged) {
                 prevSel = -1;
-                SyncSetting set = (SyncSetting)settings[position];
+                SyncSetting set = settings[position];
                 checkedListBoxSettings.Items[position] = set.Name;
             } else if (changeResult == SettingChangeResult.changeError) {
                 return;
@@ -453,7 +453,7 @@ public partial class MainForm : BaseForm {
             SettingChangeResult changeResult = CheckSettingModified(position);
             if (changeResult == SettingChangeResult.settingChanged) {
                 prevSel = -1;
-                SyncSetting set = (SyncSetting)settings[position];
+                SyncSetting set = settings[position];
                 checkedListBoxSettings.Items[position] = set.Name;
             } else if (changeResult == SettingChangeResult.changeError) {
                 return;
@@ -806,7 +806,7 @@ public partial class MainForm : BaseForm {
             SettingChangeResult changeResult = CheckSettingModified(prevSel);
             if (changeResult == SettingChangeResult.settingChanged) {
                 // 変更を承認したので名前を変更する
-                SyncSetting temp = (SyncSetting)settings[prevSel];
+                SyncSetting temp = settings[prevSel];
                 checkedListBoxSettings.Items[prevSel] = temp.Name;
             } else if (changeResult == SettingChangeResult.changeError) {
                 // エラー
@@ -826,7 +826,7 @@ public partial class MainForm : BaseForm {
             return;
         }
 
-        SyncSetting setting = (SyncSetting)settings[checkedListBoxSettings.SelectedIndex];
+        SyncSetting setting = settings[checkedListBoxSettings.SelectedIndex];
         CopySettingToForm(setting);
         prevSel = checkedListBoxSettings.SelectedIndex;
         settingModified = false;
@@ -860,7 +860,7 @@ public partial class MainForm : BaseForm {
         if (settings.Count <= no) {
             return SettingChangeResult.notChanged;
         }
-        SyncSetting set = (SyncSetting)settings[no];
+        SyncSetting set = settings[no];
 
         // Name and path are compared ignoring case, so a change only in letter case does not count
         // as an edit here. The Leave handlers, however, compare with case.

@@ -869,7 +869,7 @@ namespace MulSync
 			// The list box is rebuilt from settings so both stay parallel by index.
 			for (int i = 0; i < settings.Count; i++)
 			{
-				SyncSetting syncSet = (SyncSetting)settings[i];
+				SyncSetting syncSet = settings[i];
 				checkedListBoxSettings.Items.Add(syncSet.Name);
 			}
 			prevSel = checkedListBoxSettings.SelectedIndex;

@@ -479,10 +479,7 @@ namespace MulSync
                 {
                     // 項目キャプションの変更を表示
                     prevSel = -1;
-                    {
-                        var s = settings[selected];
-                        checkedListBoxSettings.Items[selected] = s.Name;
-                    }
+                    checkedListBoxSettings.Items[selected] = settings[selected].Name;
                 }
                 else if (result == SettingChangeResult.changeError)
                 {
@@ -556,8 +553,8 @@ namespace MulSync
             uint version = Win32.GetVersion();
             // GetVersion packs the major version in the low byte and the minor version in the next
             // byte, so 0x1DB10106 gives major 6 and minor 1.
-            uint major = (uint)(version & 0xFF);
-            uint minor = (uint)(version >> 8 & 0xFF);
+            uint major = version & 0xFF;
+            uint minor = version >> 8 & 0xFF;
             // Windows reports version 6.1 for Windows 7, so this admits 6.1 and later and any
             // major version of 7 or more; only there is the taskbar progress interface created,
             // and every later use checks taskbar for null.

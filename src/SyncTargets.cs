@@ -69,7 +69,6 @@ namespace MulSync
         /// ある基準と、それからの差の閾値を定義する
         /// </summary>
         long ThresholdNewerMax = 2;
-        long ThresholdOlderMin = -2;
 
         /// <summary>
         /// 指定フォルダ以下のファイル情報を取得
@@ -388,10 +387,6 @@ namespace MulSync
                     //現在の設定
                     this.activeSetting = Settings[cnt];
 
-                    //各ディレクトリを正規化
-                    string from1;
-                    string from2;
-
                     _currentDirFilter = activeSetting.DirFilter.ToArray();
                     _currentFileFilter = activeSetting.FileFilter.ToArray();
                     //正規表現が指定されている場合はコンパイルしておく
@@ -473,23 +468,6 @@ namespace MulSync
                     if (Worker.CancellationPending)
                     {
                         return;
-                    }
-
-                    //辞書を正規化
-                    //リストの作成
-                    from1 = fromDirectory1;
-                    from2 = fromDirectory2;
-
-                    int baseLen1 = from1.Length;
-                    int baseLen2 = from2.Length;
-                    //最後の\を排除
-                    if (from1[from1.Length - 1] == Path.DirectorySeparatorChar)
-                    {
-                        baseLen1--;
-                    }
-                    if (from2[from2.Length - 1] == Path.DirectorySeparatorChar)
-                    {
-                        baseLen2--;
                     }
 
                     //同期元のみにあるファイルの情報取得
@@ -602,7 +580,6 @@ namespace MulSync
 
         void SetToConfrict(string parentDir, string fromDir)
         {
-            int dircnt = toInfo.Count;
             SyncTargetItem sti;
             string partName;
 
@@ -686,7 +663,6 @@ namespace MulSync
 
             bool isFile = true;
             bool toIsFile = true;
-            int dircnt = toInfo.Count;
 
 
             string from1 = tempFrom1;
@@ -714,7 +690,6 @@ namespace MulSync
             if (IgnoreLess2Sec)
             {
                 IgnoreDiffMax = ThresholdNewerMax;
-                _ = ThresholdOlderMin;
             }
             else
             {
@@ -968,7 +943,6 @@ namespace MulSync
             int baseLen2 = tempFrom2.Length;
 
             bool toIsFile = true;
-            int dircnt = toInfo.Count;
 
             string from1 = tempFrom1;
             string from2 = tempFrom2;
