@@ -42,23 +42,23 @@ namespace MulSync
         private void ApplyFontAll(Control targetControl)
         {
             dpiNew = ViewCommon.GetDpi(this);
-            var increment1 = 1.0f;
+            var increment = 1.0f;
             if (dpiNew > dpiOld)
             {
-                increment1 = dpiNew / dpiOld;
+                increment = dpiNew / dpiOld;
             }
 
             // A control with no children gets its own font rebuilt. A container has only its
             // children rebuilt, not itself.
             if (!targetControl.HasChildren)
             {
-                targetControl.Font = CreateFont(targetControl.Font.Name, targetControl.Font.SizeInPoints * increment1, targetControl.Font.Style);
+                targetControl.Font = CreateFont(targetControl.Font.Name, targetControl.Font.SizeInPoints * increment, targetControl.Font.Style);
                 return;
             }
 
             foreach (Control control in targetControl.Controls)
             {
-                control.Font = CreateFont(control.Font.Name, control.Font.SizeInPoints * increment1, control.Font.Style);
+                control.Font = CreateFont(control.Font.Name, control.Font.SizeInPoints * increment, control.Font.Style);
                 if (control.HasChildren)
                 {
                     ApplyFontAll(control);

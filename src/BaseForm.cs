@@ -108,24 +108,24 @@ namespace MulSync
 
             // Tries the named families in order of preference and takes the first one installed.
             // The last fallback is used without checking that it is installed.
-            var fonts0 = families.Where(f => f.Name == @"游ゴシック Medium").ToArray();
-            if (fonts0.Length != 0)
+            var yuGothicMedium = families.Where(f => f.Name == @"游ゴシック Medium").ToArray();
+            if (yuGothicMedium.Length != 0)
             {
-                UpgradedFont = CreateFont(fonts0[0].Name, 9f);
+                UpgradedFont = CreateFont(yuGothicMedium[0].Name, 9f);
                 return;
             }
 
-            var fonts1 = families.Where(f => f.Name == @"游ゴシック").ToArray();
-            if (fonts1.Length != 0)
+            var yuGothic = families.Where(f => f.Name == @"游ゴシック").ToArray();
+            if (yuGothic.Length != 0)
             {
-                UpgradedFont = CreateFont(fonts1[0].Name, 9f);
+                UpgradedFont = CreateFont(yuGothic[0].Name, 9f);
                 return;
             }
 
-            var fonts2 = families.Where(f => f.Name == @"メイリオ").ToArray();
-            if (fonts2.Length != 0)
+            var meiryo = families.Where(f => f.Name == @"メイリオ").ToArray();
+            if (meiryo.Length != 0)
             {
-                UpgradedFont = CreateFont(fonts2[0].Name, 9f);
+                UpgradedFont = CreateFont(meiryo[0].Name, 9f);
                 return;
             }
 
@@ -137,10 +137,10 @@ namespace MulSync
             InstalledFontCollection fonts = new InstalledFontCollection();
             var families = fonts.Families;
             fonts.Dispose();
-            var fonts2 = families.Where(f => f.Name == @"Segoe UI").ToArray();
-            if (fonts2.Length != 0)
+            var segoeUi = families.Where(f => f.Name == @"Segoe UI").ToArray();
+            if (segoeUi.Length != 0)
             {
-                UpgradedFont = CreateFont(fonts2[0].Name, 9f);
+                UpgradedFont = CreateFont(segoeUi[0].Name, 9f);
                 return;
             }
             // Used without checking that it is installed.

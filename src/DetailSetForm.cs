@@ -135,9 +135,9 @@ namespace MulSync {
 		/// FilterType 0, 1 and 2 map to exact, wildcard and regular expression. Any other value
 		/// gets no type sub-item, leaving that column blank.
 		/// </summary>
-		private void SetFilterSet(ListViewItem item, FilterSet fileFilter) {
-			item.Text = fileFilter.FilterPattern;
-			switch (fileFilter.FilterType) {
+		private void SetFilterSet(ListViewItem item, FilterSet filterSet) {
+			item.Text = filterSet.FilterPattern;
+			switch (filterSet.FilterType) {
 				case EDirectoryFilterType.TYPE_EQ:
 					item.SubItems.Add(Properties.Resources.mesExactMatch);
 					break;
@@ -157,12 +157,12 @@ namespace MulSync {
 			using (f) {
 				f.Text = Properties.Resources.mesFolderExcludeCondition;
 				if (f.ShowDialog(this) == DialogResult.OK) {
-					FilterSet fileFilter = new FilterSet();
-					fileFilter.FilterPattern = f.InputText;
-					fileFilter.FilterType = f.FilterType;
-					dirFilter.Add(fileFilter);
+					FilterSet filterSet = new FilterSet();
+					filterSet.FilterPattern = f.InputText;
+					filterSet.FilterType = f.FilterType;
+					dirFilter.Add(filterSet);
 					ListViewItem item = new ListViewItem();
-					SetFilterSet(item, fileFilter);
+					SetFilterSet(item, filterSet);
 					dirFilterListView.Items.Add(item);
 				}
 			}
@@ -183,14 +183,14 @@ namespace MulSync {
 				f.InputText = dirFilter[index].FilterPattern;
 				f.FilterType = dirFilter[index].FilterType;
 				if (f.ShowDialog(this) == DialogResult.OK) {
-					FilterSet fileFilter = new FilterSet();
-					fileFilter.FilterPattern = f.InputText;
-					fileFilter.FilterType = f.FilterType;
+					FilterSet filterSet = new FilterSet();
+					filterSet.FilterPattern = f.InputText;
+					filterSet.FilterType = f.FilterType;
 					// The entry and its row are both replaced at the same index, which keeps the
 					// item's position in the list and in the view.
-					dirFilter[index] = fileFilter;
+					dirFilter[index] = filterSet;
 					ListViewItem item = new ListViewItem();
-					SetFilterSet(item, fileFilter);
+					SetFilterSet(item, filterSet);
 					dirFilterListView.Items[index] = item;
 				}
 			}
@@ -216,12 +216,12 @@ namespace MulSync {
 			using (f) {
 				f.Text = Properties.Resources.mesFileExcludeCondition;
 				if (f.ShowDialog(this) == DialogResult.OK) {
-					FilterSet fileFilter = new FilterSet();
-					fileFilter.FilterPattern = f.InputText;
-					fileFilter.FilterType = f.FilterType;
-					this.fileFilter.Add(fileFilter);
+					FilterSet filterSet = new FilterSet();
+					filterSet.FilterPattern = f.InputText;
+					filterSet.FilterType = f.FilterType;
+					this.fileFilter.Add(filterSet);
 					ListViewItem item = new ListViewItem();
-					SetFilterSet(item, fileFilter);
+					SetFilterSet(item, filterSet);
 					fileFilterListView.Items.Add(item);
 				}
 			}
@@ -238,12 +238,12 @@ namespace MulSync {
 				f.InputText = fileFilter[index].FilterPattern;
 				f.FilterType = fileFilter[index].FilterType;
 				if (f.ShowDialog(this) == DialogResult.OK) {
-					FilterSet fileFilter = new FilterSet();
-					fileFilter.FilterPattern = f.InputText;
-					fileFilter.FilterType = f.FilterType;
-					this.fileFilter[index] = fileFilter;
+					FilterSet filterSet = new FilterSet();
+					filterSet.FilterPattern = f.InputText;
+					filterSet.FilterType = f.FilterType;
+					this.fileFilter[index] = filterSet;
 					ListViewItem item = new ListViewItem();
-					SetFilterSet(item, fileFilter);
+					SetFilterSet(item, filterSet);
 					fileFilterListView.Items[index] = item;
 				}
 			}

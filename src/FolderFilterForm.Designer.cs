@@ -117,7 +117,7 @@ namespace MulSync
             this.MinimizeBox = false;
             this.Name = "FolderFilterForm";
             this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.FolderFilterForm_HelpButtonClicked);
-            this.Load += new System.EventHandler(this.TextForm_Load);
+            this.Load += new System.EventHandler(this.FolderFilterForm_Load);
             this.Shown += new System.EventHandler(this.FolderFilterForm_Shown);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.FolderFilterForm_HelpRequested);
             this.flowLayoutPanel1.ResumeLayout(false);

@@ -116,7 +116,7 @@ namespace MulSync
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TextForm_Load(object sender, EventArgs e)
+        private void FolderFilterForm_Load(object sender, EventArgs e)
         {
             //オーナーウィンドウの中央に表示
             // The form is centred on Owner, so this dialog must be shown with an owner or the Load

@@ -178,7 +178,7 @@ public partial class MainForm : BaseForm {
                 // carries that index.
                 int target = ItemPosToViewPos(i);
                 ListViewItem lvItem = syncList.Items[target];
-                int sourithDirection = item.Direction;
+                int previousDirection = item.Direction;
 
                 switch (direction) {
                     // The From->To and one-side-delete choices release the child from its parent:
@@ -188,14 +188,14 @@ public partial class MainForm : BaseForm {
                         item.Direction = item.OriginalDirection;
                         lvItem.SubItems[1].Text = Properties.Resources.mesFromTo;
                         SetFromToColor(lvItem);
-                        ChangeCount(sourithDirection, direction);
+                        ChangeCount(previousDirection, direction);
                         break;
                     case DirectionDirTo: // To <- FromとTo どちらかが削除　Fromが削除なら
                         item.ParentDirection = -1;
                         item.Direction = item.OriginalDirection;
                         lvItem.SubItems[1].Text = Properties.Resources.mesFromTo;
                         SetFromToColor(lvItem);
-                        ChangeCount(sourithDirection, direction);
+                        ChangeCount(previousDirection, direction);
                         break;
                     // For the keep-like choices (DirectionConflict, DirectionDoSame and
                     // OperationDelete) the child is locked to its parent through ParentDirection,
@@ -205,14 +205,14 @@ public partial class MainForm : BaseForm {
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
-                        ChangeCount(sourithDirection, direction);
+                        ChangeCount(previousDirection, direction);
                         break;
                     case DirectionDoSame: // 残す
                         item.ParentDirection = direction;
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
-                        ChangeCount(sourithDirection, direction);
+                        ChangeCount(previousDirection, direction);
                         break;
                     // A child under a deleted parent is shown as Keep, and it is counted as
                     // OperationFollow rather than OperationDelete, because the parent's delete
@@ -223,7 +223,7 @@ public partial class MainForm : BaseForm {
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
-                        ChangeCount(sourithDirection, OperationFollow);
+                        ChangeCount(previousDirection, OperationFollow);
                         break;
                 }
             }
@@ -256,7 +256,7 @@ public partial class MainForm : BaseForm {
                 }
                 int target = ItemPosToViewPos(i);
                 ListViewItem lvItem = syncList.Items[target];
-                int sourithDirection = item.Direction;
+                int previousDirection = item.Direction;
 
                 switch (direction) {
                     case DirectionForFrom: // From <- To
@@ -264,35 +264,35 @@ public partial class MainForm : BaseForm {
                         item.Direction = item.OriginalDirection;
                         lvItem.SubItems[1].Text = Properties.Resources.mesToFrom;
                         SetToFromColor(lvItem);
-                        ChangeCount(sourithDirection, direction);
+                        ChangeCount(previousDirection, direction);
                         break;
                     case DirectionDirFrom: // From -> To FromとTo どちらかが削除　Toが削除なら
                         item.ParentDirection = -1;
                         item.Direction = item.OriginalDirection;
                         lvItem.SubItems[1].Text = Properties.Resources.mesToFrom;
                         SetToFromColor(lvItem);
-                        ChangeCount(sourithDirection, direction);
+                        ChangeCount(previousDirection, direction);
                         break;
                     case DirectionConflict: // 変更なし
                         item.ParentDirection = direction;
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
-                        ChangeCount(sourithDirection, direction);
+                        ChangeCount(previousDirection, direction);
                         break;
                     case DirectionDoSame: // 残す
                         item.ParentDirection = direction;
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
-                        ChangeCount(sourithDirection, direction);
+                        ChangeCount(previousDirection, direction);
                         break;
                     case OperationDelete: // 削除
                         item.ParentDirection = direction;
                         item.Direction = OperationFollow;
                         lvItem.SubItems[1].Text = Properties.Resources.mesKeep;
                         SetKeepColor(lvItem);
-                        ChangeCount(sourithDirection, OperationFollow);
+                        ChangeCount(previousDirection, OperationFollow);
                         break;
                 }
             }

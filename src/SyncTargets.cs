@@ -39,11 +39,11 @@ namespace MulSync
         SortedDictionary<string, FileItem> fromInfo;
         SortedDictionary<string, FileItem> toInfo;
         SyncSetting activeSetting;
-        bool listResult1;
-        bool listResult2;
+        bool fromListResult;
+        bool toListResult;
 
-        string fromDirectory1;
-        string fromDirectory2;
+        string fromDirectory;
+        string toDirectory;
         public int ToSrcItems { get; set; }
         public int ToDestItems { get; set; }
         public int ConfrictItems { get; set; }
@@ -290,25 +290,25 @@ namespace MulSync
         /// </summary>
         public void GetFromFiles()
         {
-            if (string.IsNullOrEmpty(fromDirectory1))
+            if (string.IsNullOrEmpty(fromDirectory))
             {
-                listResult1 = false;
+                fromListResult = false;
                 return;
             }
 
-            int baseLen1 = fromDirectory1.Length;
-            if (fromDirectory1[baseLen1 - 1] == Path.DirectorySeparatorChar)
+            int baseLen1 = fromDirectory.Length;
+            if (fromDirectory[baseLen1 - 1] == Path.DirectorySeparatorChar)
             {
                 baseLen1--;
-                fromDirectory1 = fromDirectory1.Substring(0, baseLen1);
+                fromDirectory = fromDirectory.Substring(0, baseLen1);
             }
-            StringBuilder dir1 = new StringBuilder(fromDirectory1, 1024);
-            if (!Directory.Exists(fromDirectory1))
+            StringBuilder dir1 = new StringBuilder(fromDirectory, 1024);
+            if (!Directory.Exists(fromDirectory))
             {
-                listResult1 = false;
+                fromListResult = false;
                 return;
             }
-            listResult1 = GetFiles(fromInfo, dir1, baseLen1);
+            fromListResult = GetFiles(fromInfo, dir1, baseLen1);
         }
 
         /// <summary>
@@ -316,28 +316,28 @@ namespace MulSync
         /// </summary>
         public void GetToFiles()
         {
-            if (string.IsNullOrEmpty(fromDirectory2))
+            if (string.IsNullOrEmpty(toDirectory))
             {
-                listResult2 = false;
+                toListResult = false;
                 return;
             }
-            int baseLen2 = fromDirectory2.Length;
+            int baseLen2 = toDirectory.Length;
             //最後の\を排除
-            if (fromDirectory2[baseLen2 - 1] == Path.DirectorySeparatorChar)
+            if (toDirectory[baseLen2 - 1] == Path.DirectorySeparatorChar)
             {
                 baseLen2--;
-                fromDirectory2 = fromDirectory2.Substring(0, baseLen2);
+                toDirectory = toDirectory.Substring(0, baseLen2);
             }
 
-            StringBuilder dir2 = new StringBuilder(fromDirectory2, 1024);
+            StringBuilder dir2 = new StringBuilder(toDirectory, 1024);
 
-            if (!Directory.Exists(fromDirectory2))
+            if (!Directory.Exists(toDirectory))
             {
-                listResult2 = false;
+                toListResult = false;
                 return;
             }
             //再帰の起動
-            listResult2 = GetFiles(toInfo, dir2, baseLen2);
+            toListResult = GetFiles(toInfo, dir2, baseLen2);
         }
 
         public void OnDoWork(object sender, DoWorkEventArgs e)
@@ -403,23 +403,23 @@ namespace MulSync
 
                     toInfo = new SortedDictionary<string, FileItem>(StringComparer.OrdinalIgnoreCase);
 
-                    fromDirectory1 = Util.GetRealPath(Settings[cnt].SyncFrom);
-                    Settings[cnt].RealSyncFrom = fromDirectory1;
-                    fromDirectory2 = Util.GetRealPath(Settings[cnt].SyncTo);
-                    Settings[cnt].RealSyncTo = fromDirectory2;
+                    fromDirectory = Util.GetRealPath(Settings[cnt].SyncFrom);
+                    Settings[cnt].RealSyncFrom = fromDirectory;
+                    toDirectory = Util.GetRealPath(Settings[cnt].SyncTo);
+                    Settings[cnt].RealSyncTo = toDirectory;
 
                  
-                    ThreadStart thsTop1 = new ThreadStart(GetFromFiles);
-                    ThreadStart thsTop2 = new ThreadStart(GetToFiles);
+                    ThreadStart fromStart = new ThreadStart(GetFromFiles);
+                    ThreadStart toStart = new ThreadStart(GetToFiles);
 
-                    Thread th1 = new Thread(thsTop1);
-                    Thread th2 = new Thread(thsTop2);
+                    Thread fromThread = new Thread(fromStart);
+                    Thread toThread = new Thread(toStart);
 
-                    th1.Start();
-                    th2.Start();
+                    fromThread.Start();
+                    toThread.Start();
 
-                    bool signal1 = true;
-                    bool signal2 = true;
+                    bool fromRunning = true;
+                    bool toRunning = true;
                     try
                     {
                         while (true)
@@ -433,15 +433,15 @@ namespace MulSync
                             {
                                 return;
                             }
-                            if (signal1 && !th1.IsAlive)
+                            if (fromRunning && !fromThread.IsAlive)
                             {
-                                signal1 = false;
+                                fromRunning = false;
                             }
-                            if (signal2 && !th2.IsAlive)
+                            if (toRunning && !toThread.IsAlive)
                             {
-                                signal2 = false;
+                                toRunning = false;
                             }
-                            if (!signal1 && !signal2)
+                            if (!fromRunning && !toRunning)
                             {
                                 break;
                             }
@@ -451,11 +451,11 @@ namespace MulSync
                     catch (ThreadInterruptedException) { }
                     catch (ThreadStateException) { }
                     //ファイルの取得に失敗した
-                    if (!listResult1)
+                    if (!fromListResult)
                     {
                         return;
                     }
-                    if (!listResult2)
+                    if (!toListResult)
                     {
                         return;
                     }
@@ -516,7 +516,7 @@ namespace MulSync
             string partName;
 
             //ディレクトリ（子ファイルがある場合は無条件に同期元からの上書き）
-            bool IsFile = true;
+            bool isFile = true;
 
             bool matchFlag = false;
             // With the separator, a sibling such as "sub.txt" is not taken as a child of "sub".
@@ -548,10 +548,10 @@ namespace MulSync
                     }
                     continue;
                 }
-                IsFile = fi.isFile;
+                isFile = fi.isFile;
                 sti = new SyncTargetItem();
                 sti.FileTo = "";
-                if (IsFile)
+                if (isFile)
                 {
                     sti.OriginalDirection = CommonValues.ToDestination;
                 }
@@ -566,9 +566,9 @@ namespace MulSync
                 sti.InfoFrom = fi;
                 sti.PathTo = toDir;
                 sti.PathTo += partName;
-                sti.AttributeFrom = IsFile;
-                sti.FromIsFile = IsFile;
-                sti.ToIsFile = IsFile;
+                sti.AttributeFrom = isFile;
+                sti.FromIsFile = isFile;
+                sti.ToIsFile = isFile;
                 sti.ParentDirection = CommonValues.Confrict;
                 sti.Direction = CommonValues.NoAction;
                 NoActionItems++;
@@ -584,7 +584,7 @@ namespace MulSync
             string partName;
 
             //ディレクトリ（子ファイルがある場合は無条件に同期元からの上書き）
-            bool IsFile = true;
+            bool isFile = true;
 
             bool matchFlg = false;
             // As in SetFromConfrict, the separator keeps siblings out.
@@ -616,12 +616,12 @@ namespace MulSync
                     continue;
                 }
                 partName = fi.partName;
-                IsFile = fi.isFile;
+                isFile = fi.isFile;
                 sti = new SyncTargetItem
                 {
                     FileFrom = ""
                 };
-                if (IsFile)
+                if (isFile)
                 {
                     sti.OriginalDirection = CommonValues.ToSource;
                 }
@@ -638,9 +638,9 @@ namespace MulSync
 
                 sti.PathFrom = fromDir;
                 sti.PathFrom += partName;
-                sti.AttributeTo = IsFile;
-                sti.FromIsFile = IsFile;
-                sti.ToIsFile = IsFile;
+                sti.AttributeTo = isFile;
+                sti.FromIsFile = isFile;
+                sti.ToIsFile = isFile;
                 sti.ParentDirection = CommonValues.Confrict;
                 sti.Direction = CommonValues.NoAction;
                 NoActionItems++;
@@ -655,45 +655,45 @@ namespace MulSync
         /// <param name="target"></param>
         void CompareFromTo(int target)
         {
-            var tempFrom1 = Util.GetRealPath(Settings[target].RealSyncFrom);
-            var tempFrom2 = Util.GetRealPath(Settings[target].RealSyncTo);
+            var realFrom = Util.GetRealPath(Settings[target].RealSyncFrom);
+            var realTo = Util.GetRealPath(Settings[target].RealSyncTo);
 
-            int baseLen1 = tempFrom1.Length;
-            int baseLen2 = tempFrom2.Length;
+            int fromBaseLen = realFrom.Length;
+            int toBaseLen = realTo.Length;
 
             bool isFile = true;
             bool toIsFile = true;
 
 
-            string from1 = tempFrom1;
-            string from2 = tempFrom2;
+            string fromDir = realFrom;
+            string toDir = realTo;
 
             //最後の\を排除
-            if (tempFrom1[tempFrom1.Length - 1] == Path.DirectorySeparatorChar)
+            if (realFrom[realFrom.Length - 1] == Path.DirectorySeparatorChar)
             {
-                baseLen1--;
-                from1 = tempFrom1.Substring(0, baseLen1);
+                fromBaseLen--;
+                fromDir = realFrom.Substring(0, fromBaseLen);
             }
-            if (tempFrom2[tempFrom2.Length - 1] == Path.DirectorySeparatorChar)
+            if (realTo[realTo.Length - 1] == Path.DirectorySeparatorChar)
             {
-                baseLen2--;
-                from2 = tempFrom2.Substring(0, baseLen2);
+                toBaseLen--;
+                toDir = realTo.Substring(0, toBaseLen);
             }
 
-            StringBuilder  to2 = new StringBuilder(from2, 1024);
-            to2.Append('\\');
-            int toDirectoryFullLength = to2.Length;
+            StringBuilder  toPathBuilder = new StringBuilder(toDir, 1024);
+            toPathBuilder.Append('\\');
+            int toDirectoryFullLength = toPathBuilder.Length;
 
             int copySettingCount = Settings[target].CopySettings.Count;
 
-            long IgnoreDiffMax;
+            long ignoreDiffMax;
             if (IgnoreLess2Sec)
             {
-                IgnoreDiffMax = ThresholdNewerMax;
+                ignoreDiffMax = ThresholdNewerMax;
             }
             else
             {
-                IgnoreDiffMax = 0;
+                ignoreDiffMax = 0;
             }
 
 
@@ -713,8 +713,8 @@ namespace MulSync
                 }
                 string partName = p.Key;
                 isFile = p.Value.isFile;
-                FileItem fileFrom;
-                bool hit = toInfo.TryGetValue(p.Key, out fileFrom);
+                FileItem fileTo;
+                bool hit = toInfo.TryGetValue(p.Key, out fileTo);
 
                 int copyDirection = -1;
                 for (int i = 0; i < copySettingCount; i++)
@@ -771,8 +771,8 @@ namespace MulSync
                 SyncTargetItem item;
                 if (hit)
                 {
-                    fileFrom.isChecked = true;
-                    toIsFile = fileFrom.isFile;
+                    fileTo.isChecked = true;
+                    toIsFile = fileTo.isFile;
 
                     if (!isFile)
                     {
@@ -789,7 +789,7 @@ namespace MulSync
                     else
                     {
                         ulong accessFrom = p.Value.LastWrite;
-                        ulong accessTo = fileFrom.LastWrite;
+                        ulong accessTo = fileTo.LastWrite;
                         accessFrom /= (10000000);
                         accessTo /= (10000000);
                         //時間の比較、同一は無視。ポインタが新しくない場合も無視。
@@ -799,7 +799,7 @@ namespace MulSync
                             if (accessFrom > accessTo)
                             {
                                 //不正な時間であるその差が?時間を超えている場合
-                                if ((long)(accessFrom - accessTo) > IgnoreDiffMax)
+                                if ((long)(accessFrom - accessTo) > ignoreDiffMax)
                                 {
                                     direction = CommonValues.ToDestination;
                                 }
@@ -807,7 +807,7 @@ namespace MulSync
                             else
                             {
                                 //不正な時間であるその差が?時間を超えている場合
-                                if ((long)(accessTo - accessFrom) > IgnoreDiffMax)
+                                if ((long)(accessTo - accessFrom) > ignoreDiffMax)
                                 {
                                     direction = CommonValues.ToSource;
                                 }
@@ -818,7 +818,7 @@ namespace MulSync
                         if (direction == -1)
                         {
                             //同じ日時であってもサイズで違うファイルと判断して同期
-                            if (p.Value.FileSize != fileFrom.FileSize)
+                            if (p.Value.FileSize != fileTo.FileSize)
                             {
                                 direction = CommonValues.ToDestination;
                             }
@@ -842,15 +842,15 @@ namespace MulSync
                         }
                     }
                     item = new SyncTargetItem();
-                    string toPath = fileFrom.fullName;
+                    string toPath = fileTo.fullName;
                     item.FileTo = toPath;
-                    item.AttributeTo = fileFrom.isFile;
-                    item.InfoTo = fileFrom;
+                    item.AttributeTo = fileTo.isFile;
+                    item.InfoTo = fileTo;
                     item.Direction = direction;
                     item.OriginalDirection = direction;
 
 
-                    toInfo.Remove(fileFrom.partName);
+                    toInfo.Remove(fileTo.partName);
                 }
                 else
                 {
@@ -881,9 +881,9 @@ namespace MulSync
                 item.FileFrom = fromPath;
                 item.PathFrom = fromPath;
                 item.InfoFrom = p.Value;
-                to2.Append(partName);
-                item.PathTo = to2.ToString();
-                to2.Length = toDirectoryFullLength;
+                toPathBuilder.Append(partName);
+                item.PathTo = toPathBuilder.ToString();
+                toPathBuilder.Length = toDirectoryFullLength;
                 item.AttributeFrom = p.Value.isFile;
                 item.ParentDirection = -1;
                 item.FromIsFile = isFile;
@@ -912,11 +912,11 @@ namespace MulSync
                         ConfrictItems++;
                         if (isFile)
                         {
-                            SetToConfrict(fileFrom.fullName, from1);
+                            SetToConfrict(fileTo.fullName, fromDir);
                         }
                         else
                         {
-                            SetFromConfrict(p.Value.fullName, from2);
+                            SetFromConfrict(p.Value.fullName, toDir);
                         }
                         break;
 
@@ -936,34 +936,25 @@ namespace MulSync
         /// <param name="target"></param>
         void CompareToFrom(int target)
         {
-            var tempFrom1 = Util.GetRealPath(Settings[target].RealSyncFrom);
-            var tempFrom2 = Util.GetRealPath(Settings[target].RealSyncTo);
+            var realFrom = Util.GetRealPath(Settings[target].RealSyncFrom);
 
-            int baseLen1 = tempFrom1.Length;
-            int baseLen2 = tempFrom2.Length;
+            int fromBaseLen = realFrom.Length;
 
             bool toIsFile = true;
 
-            string from1 = tempFrom1;
-            string from2 = tempFrom2;
+            string fromDir = realFrom;
 
             //最後の\を排除
-            if (tempFrom1[tempFrom1.Length - 1] == Path.DirectorySeparatorChar)
+            if (realFrom[realFrom.Length - 1] == Path.DirectorySeparatorChar)
             {
-                baseLen1--;
-                from1 = tempFrom1.Substring(0, baseLen1);
-            }
-
-            if (tempFrom2[tempFrom2.Length - 1] == Path.DirectorySeparatorChar)
-            {
-                baseLen2--;
-                from2 = tempFrom2.Substring(0, baseLen2);
+                fromBaseLen--;
+                fromDir = realFrom.Substring(0, fromBaseLen);
             }
 
 
-            StringBuilder  to1 = new StringBuilder(from1, 1024);
-            to1.Append('\\');
-            int toDirectoryFullLength = to1.Length;
+            StringBuilder  fromPathBuilder = new StringBuilder(fromDir, 1024);
+            fromPathBuilder.Append('\\');
+            int fromDirectoryFullLength = fromPathBuilder.Length;
 
             int copySettingCount = Settings[target].CopySettings.Count;
             foreach (KeyValuePair<string, FileItem> p in toInfo)
@@ -976,15 +967,15 @@ namespace MulSync
                 {
                     return;
                 }
-                FileItem fromItem = p.Value;
+                FileItem toItem = p.Value;
 
-                if (fromItem.isChecked)
+                if (toItem.isChecked)
                 {
                     //同期元ですでに比較済みのファイル
                     continue;
                 }
-                string partName = fromItem.partName;
-                toIsFile = fromItem.isFile;
+                string partName = toItem.partName;
+                toIsFile = toItem.isFile;
                 int direction = -1;
 
                 for (int i = 0; i < copySettingCount; i++)
@@ -1019,7 +1010,7 @@ namespace MulSync
 
                     if (!toIsFile)
                     {
-                        if (fromItem.fileName.Equals(targetString, StringComparison.OrdinalIgnoreCase))
+                        if (toItem.fileName.Equals(targetString, StringComparison.OrdinalIgnoreCase))
                         {
                             int lastIndex = partName.Length - targetString.Length - 1;
                             //正規化された文字列なので最後のセパレータは無視する
@@ -1064,14 +1055,14 @@ namespace MulSync
                 }
 
                 p.Value.isChecked = true;
-                string fromPath = fromItem.fullName;
-                item.FileTo = fromPath;
-                item.PathTo = fromPath;
-                item.InfoTo = fromItem;
-                to1.Append(partName);
-                item.PathFrom = to1.ToString();
-                to1.Length = toDirectoryFullLength;
-                item.AttributeTo = fromItem.isFile;
+                string toPath = toItem.fullName;
+                item.FileTo = toPath;
+                item.PathTo = toPath;
+                item.InfoTo = toItem;
+                fromPathBuilder.Append(partName);
+                item.PathFrom = fromPathBuilder.ToString();
+                fromPathBuilder.Length = fromDirectoryFullLength;
+                item.AttributeTo = toItem.isFile;
                 item.ParentDirection = -1;
                 item.FromIsFile = toIsFile;
                 item.ToIsFile = toIsFile;

@@ -55,11 +55,11 @@ namespace MulSync.Views
         {
             // DPIを取得する
             System.Drawing.Graphics gp = form.CreateGraphics();
-            float dpiy = gp.DpiX;
+            float dpix = gp.DpiX;
             // Disposed at once, because each CreateGraphics call allocates a new Graphics.
             gp.Dispose();
 
-            return dpiy;
+            return dpix;
         }
     }
 
