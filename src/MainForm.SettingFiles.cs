@@ -934,10 +934,10 @@ namespace MulSync
 			{
 				if (element.Attributes[j].Name.Equals(FILTER_TYPE))
 				{
-					string wildCard = element.Attributes[j].Value;
+					string filterType = element.Attributes[j].Value;
 					try
 					{
-						filterSet.FilterType = int.Parse(wildCard);
+						filterSet.FilterType = int.Parse(filterType);
 					}
 					catch (FormatException)
 					{
